@@ -24,72 +24,72 @@ namespace SARK_Plots
 
             // An unknown network index falls through every branch, so z is returned unchanged, the
             // same as MATCH_NONE.
-            if (match_data.m_selected_net == (int)MATCH_TYPE.MATCH_NONE)
+            if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_NONE)
                 return z;
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.HIGH_PASS_HILO)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LCHP)
             {
                 z = HighPass_HiLo(z, freq, match_data.m_lchp.l, match_data.m_lchp.c);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.HIGH_PASS_LOHI)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_CLHP)
             {
                 z = HighPass_LoHi(z, freq, match_data.m_clhp.c, match_data.m_clhp.l);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.LOW_PASS_LOHI)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LCLP)
             {
                 z = LowPass_LoHi(z, freq, match_data.m_lclp.c, match_data.m_lclp.l);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.LOW_PASS_HILO)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_CLLP)
             {
                 z = LowPass_HiLo(z, freq, match_data.m_cllp.c, match_data.m_cllp.l);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.BAND_PASS_LL_LOHI_2)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP4LL)
             {
                 // The argument order differs between network types (cs, ls, ... here but ls, cs,
                 // ... for the low-pass and high-pass LL types), so each call must match its
                 // method's parameter list.
                 z = BandPass_LL_LoHi_2(z, freq, match_data.m_bp4ll.cs, match_data.m_bp4ll.ls, match_data.m_bp4ll.cl, match_data.m_bp4ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.BAND_PASS_LL_HILO_2)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP3LL)
             {
                 z = BandPass_LL_HiLo_2(z, freq, match_data.m_bp3ll.cs, match_data.m_bp3ll.ls, match_data.m_bp3ll.cl, match_data.m_bp3ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.BAND_PASS_LL_LOHI_1)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP2LL)
             {
                 z = BandPass_LL_LoHi_1(z, freq, match_data.m_bp2ll.cs, match_data.m_bp2ll.ls, match_data.m_bp2ll.cl, match_data.m_bp2ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.BAND_PASS_LL_HILO_1)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP1LL)
             {
                 z = BandPass_LL_HiLo_1(z, freq, match_data.m_bp1ll.cs, match_data.m_bp1ll.ls, match_data.m_bp1ll.cl, match_data.m_bp1ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.LOW_PASS_LL_LOHI)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LP2LL)
             {
                 z = LowPass_LL_LoHi(z, freq, match_data.m_lp2ll.ls, match_data.m_lp2ll.cs, match_data.m_lp2ll.cl, match_data.m_lp2ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.LOW_PASS_LL_HILO)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LP1LL)
             {
                 z = LowPass_LL_HiLo(z, freq, match_data.m_lp1ll.ls, match_data.m_lp1ll.cs, match_data.m_lp1ll.cl, match_data.m_lp1ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.HIGH_PASS_LL_LOHI)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HP2LL)
             {
                 z = HighPass_LL_LoHi(z, freq, match_data.m_hp2ll.ls, match_data.m_hp2ll.cs, match_data.m_hp2ll.cl, match_data.m_hp2ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.HIGH_PASS_LL_HILO)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HP1LL)
             {
                 z = HighPass_LL_HiLo(z, freq, match_data.m_hp1ll.ls, match_data.m_hp1ll.cs, match_data.m_hp1ll.cl, match_data.m_hp1ll.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.HP_T)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HPT)
             {
                 z = HP_T(z, freq, match_data.m_hpt.l, match_data.m_hpt.cs, match_data.m_hpt.cl);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.LP_T)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LPT)
             {
                 z = LP_T(z, freq, match_data.m_lpt.c, match_data.m_lpt.ls, match_data.m_lpt.ll);
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.LL_PI)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LPPI)
             {
                 z = LP_Pi(z, freq, match_data.m_lppi.l, match_data.m_lppi.cs, match_data.m_lppi.cl);          
             }
-            else if (match_data.m_selected_net == (int)MATCH_TYPE.HL_PI)
+            else if (match_data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HPPI)
             {
                 z = HP_Pi(z, freq, match_data.m_hppi.c, match_data.m_hppi.ls, match_data.m_hppi.ll);     
             }

@@ -176,12 +176,12 @@ namespace SARK_Plots
             //
             // Axes Settings
             //
-            m_eLeftAxis  = (SARK_CCalcs.eMeasParam)m_Settings.GetSetting("Common_Settings/LeftAxis/Param",  (int)SARK_CCalcs.eMeasParam.RETLOSS);
+            m_eLeftAxis  = (SARK_CCalcs.eMeasParam)m_Settings.GetSetting("Common_Settings/LeftAxis/Param",  (int)SARK_CCalcs.eMeasParam.PARAM_RL_DB);
             // m_scalar_chart and m_tdr_chart are created in the constructor. This method must run
             // after them, or these assignments fail on a null chart.
             m_scalar_chart.IsMinLeft = m_Settings.GetSetting("Common_Settings/LeftAxis/IsMin", false);
             m_scalar_chart.IsMaxLeft = m_Settings.GetSetting("Common_Settings/LeftAxis/IsMax", false);
-            m_eRightAxis = (SARK_CCalcs.eMeasParam)m_Settings.GetSetting("Common_Settings/RightAxis/Param", (int)SARK_CCalcs.eMeasParam.PHASE);
+            m_eRightAxis = (SARK_CCalcs.eMeasParam)m_Settings.GetSetting("Common_Settings/RightAxis/Param", (int)SARK_CCalcs.eMeasParam.PARAM_ZS_ANGLE);
             m_scalar_chart.IsMinRight = m_Settings.GetSetting("Common_Settings/RightAxis/IsMin", false);
             m_scalar_chart.IsMaxRight = m_Settings.GetSetting("Common_Settings/RightAxis/IsMax", false);
 
@@ -254,7 +254,7 @@ namespace SARK_Plots
             //
             // Operation
             //
-            m_TL_data.tlop = (TL_Parms_Data.TL_OP)m_Settings.GetSetting("Common_Settings/TLParms/OP", (int)TL_Parms_Data.TL_OP.WAVELENGTH);
+            m_TL_data.tlop = (TL_Parms_Data.TL_OP)m_Settings.GetSetting("Common_Settings/TLParms/OP", (int)TL_Parms_Data.TL_OP.TL_NONE);
             // The -1 default matches the TDR cable index default.
             m_TL_data.cableIdx = m_Settings.GetSetting("Common_Settings/TLParms/CABLEIDX", -1);
             m_TL_data.lenmult = m_Settings.GetSetting("Common_Settings/TLParms/LENMUL", (int)UnitsMultiplier.UM_NONE);
@@ -270,7 +270,7 @@ namespace SARK_Plots
             //
             m_Match_Data.m_selected_net = m_Settings.GetSetting("Common_Settings/Match/SelectedNet", 0);
             // The desired Q defaults to 3. All component values default to 0.0 when absent.
-            m_Match_Data.m_desired_q = m_Settings.GetSetting("Common_Settings/Match/DesiredQ", 3);
+            m_Match_Data.m_desired_q = m_Settings.GetSetting("Common_Settings/Match/DesiredQ", 3.0);
             m_Match_Data.m_lchp.c = m_Settings.GetSetting("Common_Settings/Match/LCHP/C", 0.0);
             m_Match_Data.m_lchp.l = m_Settings.GetSetting("Common_Settings/Match/LCHP/L", 0.0);
             m_Match_Data.m_lchp.q = m_Settings.GetSetting("Common_Settings/Match/LCHP/Q", 0.0);

@@ -273,7 +273,7 @@ namespace SARK_Plots
                 if (double.IsNaN(cxZ.Real))
                     return;
 
-                if( m_SelectedTab == eSelectedTab.TAB_TRANS)
+                if( m_SelectedTab == eSelectedTab.TAB_SCALAR)
                 {
                     if (m_eLeftAxis != SARK_CCalcs.eMeasParam.PARAM_NONE)
                     {
@@ -589,7 +589,7 @@ namespace SARK_Plots
             else if (m_Match_Data.m_selected_net == 12)
                 toolStripStatusLabelMatch.Text = "Net: 12. Low Pass LL - Lo Hi";
             else if (m_Match_Data.m_selected_net == 13)
-                toolStripStatusLabelMatch.Text = "Net: 13. Band Pass LL - Lo Hi";
+                toolStripStatusLabelMatch.Text = "Net: 13. Band Pass LL - Hi Lo";
             else if (m_Match_Data.m_selected_net == 14)
                 toolStripStatusLabelMatch.Text = "Net: 14. Band Pass LL - Lo Hi";
             else if (m_Match_Data.m_selected_net == 15)
@@ -833,6 +833,7 @@ namespace SARK_Plots
             if (nCenterFreq + m_Span / 2 > m_MaxFrequency)
                 m_Span = (m_MaxFrequency - nCenterFreq) * 2;
             m_CenterFreq = nCenterFreq;
+            m_FreqStep = m_Span / m_NumPointsCurrent;
             m_StartFreq = m_CenterFreq - m_Span / 2;
             m_StopFreq = m_CenterFreq + m_Span / 2;
             numericUpDownStartFreq.Value = m_StartFreq;
@@ -862,6 +863,7 @@ namespace SARK_Plots
                 return;
             }
             m_Span = nSpan;
+            m_FreqStep = m_Span / m_NumPointsCurrent;
             m_StartFreq = m_CenterFreq - m_Span / 2;
             m_StopFreq = m_CenterFreq + m_Span / 2;
             numericUpDownStartFreq.Value = m_StartFreq;

@@ -837,8 +837,9 @@ namespace SARK_Plots
             if (m_bUnitsFeet == true)
             {
                 // Marker distances are stored in meters and converted to feet for display only; 10
-                // m shows as 32.8 feet.
+                // m shows as 32.8 feet. The step is in feet here, so it is scaled to meters.
                 label.Text += (markerDistance * 3.2808399).ToString("f1") + " feet\n";
+                DistStep *= 0.304799999536704;
             }
             else
             {

@@ -18,7 +18,7 @@ namespace SARK_Plots
         SARK_CMatch_Data m_Match_Data_Save = new SARK_CMatch_Data();
 
         /// <summary>
-        /// MHz, matching the frequency label.
+        /// Hz, as the calculations take it; the label shows it in MHz.
         /// </summary>
         private double m_frequency;
         /// <summary>
@@ -52,8 +52,8 @@ namespace SARK_Plots
 
             if (m_MyParentForm.m_bCursorEnabled)
             {
-                // The frequency is derived from the sweep start, the step and the cursor point,
-                // and is shown in MHz. For example, start 7.0, step 0.1 and cursor 5 give 7.5.
+                // The frequency is derived from the sweep start, the step and the cursor point, in
+                // Hz. For example, start 7,000,000, step 100,000 and cursor 5 give 7,500,000.
                 m_frequency = m_MyParentForm.m_StartFreq + m_MyParentForm.m_iCursorPos * m_MyParentForm.m_FreqStep;
                 // m_index must match m_frequency. Calculate reads the measured impedance at this
                 // index and computes the networks at this frequency.
@@ -70,9 +70,9 @@ namespace SARK_Plots
 
             }
 
-            // "n0" rounds to a whole number with group separators, so 7.5 is shown as "8". This
+            // The label shows MHz to three decimals, so 7,500,000 Hz is shown as "7.500". This
             // affects only the label; m_frequency keeps full precision.
-            label_CenterFreq.Text = "Frequency = " + m_frequency.ToString("n0") + " MHz\n";
+            label_CenterFreq.Text = "Frequency = " + (m_frequency / 1e6).ToString("n3") + " MHz\n";
 
             // put the data on display
 
