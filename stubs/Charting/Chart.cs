@@ -14,25 +14,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         private const float TickLength = 5;
         private const float HitRadius = 5;
-
-        private static readonly Color[] s_palette =
-        {
-            Color.RoyalBlue, Color.OrangeRed, Color.ForestGreen, Color.DarkOrange, Color.Purple, Color.Teal
-        };
-
+        private static readonly Color[] s_palette = { Color.RoyalBlue, Color.OrangeRed, Color.ForestGreen, Color.DarkOrange };
         private static readonly Graphics s_measure = Graphics.FromImage(new Bitmap(1, 1));
 
-        private readonly ToolTip m_toolTip = new ToolTip();
+        private readonly ToolTip m_toolTip = new ToolTip { ShowAlways = true };
         private string m_toolTipKey = "";
         private ChartArea m_cursorArea;
 
         public Chart()
         {
-            ChartAreas = new ChartAreaCollection();
-            Series = new SeriesCollection();
-            Legends = new LegendCollection();
-            Titles = new TitleCollection();
-            BorderSkin = new BorderSkin();
             Printing = new PrintingManager(this);
             BackColor = Color.White;
             DoubleBuffered = true;
@@ -49,28 +39,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
 #pragma warning restore 67
         public event EventHandler<ToolTipEventArgs> GetToolTipText;
 
-        public ChartAreaCollection ChartAreas { get; private set; }
-        public SeriesCollection Series { get; private set; }
-        public LegendCollection Legends { get; private set; }
-        public TitleCollection Titles { get; private set; }
-        public BorderSkin BorderSkin { get; private set; }
-        public PrintingManager Printing { get; private set; }
+        public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();
+        public SeriesCollection Series { get; } = new SeriesCollection();
+        public LegendCollection Legends { get; } = new LegendCollection();
+        public TitleCollection Titles { get; } = new TitleCollection();
+        public BorderSkin BorderSkin { get; } = new BorderSkin();
+        public PrintingManager Printing { get; }
 
         /// <summary>The rectangle the chart was last laid out in; percent positions refer to it.</summary>
         internal RectangleF Frame { get; private set; }
 
-        void ISupportInitialize.BeginInit()
-        {
-        }
+        void ISupportInitialize.BeginInit() { }
 
-        void ISupportInitialize.EndInit()
-        {
-        }
+        void ISupportInitialize.EndInit() { }
 
-        /// <summary>
-        /// Tells what is at a pixel: the nearest data point within a few pixels, else the plot
-        /// area, else nothing.
-        /// </summary>
+        /// <summary>What is at a pixel: the nearest data point within a few pixels, else a plot area, else nothing.</summary>
         public HitTestResult HitTest(int x, int y)
         {
             Arrange(ClientRectangle);
@@ -78,14 +61,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
             int bestIndex = -1;
             float bestDistance = HitRadius * HitRadius;
             foreach (ChartArea area in ChartAreas)
-            {
-                RectangleF plot = RectangleF.Inflate(area.Plot, 1, 1);
                 foreach (Series series in SeriesOf(area))
-                {
                     for (int i = 0; i < series.Points.Count; i++)
                     {
                         PointF p;
-                        if (!MapPoint(area, series, series.Points[i], out p) || !plot.Contains(p))
+                        if (!MapPoint(area, series, series.Points[i], out p) || !RectangleF.Inflate(area.Plot, 1, 1).Contains(p))
                             continue;
                         float distance = (p.X - x) * (p.X - x) + (p.Y - y) * (p.Y - y);
                         if (distance <= bestDistance)
@@ -95,8 +75,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                             bestIndex = i;
                         }
                     }
-                }
-            }
             if (bestSeries != null)
                 return new HitTestResult(ChartElementType.DataPoint, bestSeries, bestIndex);
             foreach (ChartArea area in ChartAreas)
@@ -134,12 +112,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             base.OnMouseMove(e);
             if (e.Button == MouseButtons.Left)
-            {
                 MoveCursor(e.X);
+            if (e.Button != MouseButtons.None || GetToolTipText == null)
                 return;
-            }
-            if (GetToolTipText == null)
-                return;
+            // The tooltip is asked for again only when the element under the mouse changes.
             HitTestResult hit = HitTest(e.X, e.Y);
             string key = hit.ChartElementType + "/" + (hit.Series == null ? "" : hit.Series.Name) + "/" + hit.PointIndex;
             if (key == m_toolTipKey)
@@ -153,12 +129,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         protected override void OnMouseUp(MouseEventArgs e)
         {
             base.OnMouseUp(e);
-            if (e.Button != MouseButtons.Left || m_cursorArea == null)
-                return;
             ChartArea area = m_cursorArea;
             m_cursorArea = null;
-            if (CursorPositionChanged != null)
-                CursorPositionChanged(this, new CursorEventArgs(area.CursorX.Position));
+            if (e.Button == MouseButtons.Left && area != null)
+                CursorPositionChanged?.Invoke(this, new CursorEventArgs(area.CursorX.Position));
         }
 
         protected override void Dispose(bool disposing)
@@ -174,13 +148,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             ChartArea area = m_cursorArea;
             if (area == null)
                 return;
-            Axis axis = area.AxisX;
-            double value = axis.FromPixel(Math.Max(area.Plot.Left, Math.Min(area.Plot.Right, x)));
-            double interval = area.CursorX.Interval;
-            if (interval > 0)
-                value = Math.Round(value / interval) * interval;
-            if (CursorPositionChanging != null)
-                CursorPositionChanging(this, new CursorEventArgs(value));
+            double value = area.AxisX.FromPixel(Math.Max(area.Plot.Left, Math.Min(area.Plot.Right, x)));
+            if (area.CursorX.Interval > 0)
+                value = Math.Round(value / area.CursorX.Interval) * area.CursorX.Interval;
+            CursorPositionChanging?.Invoke(this, new CursorEventArgs(value));
             area.CursorX.Position = value;
             Invalidate();
         }
@@ -188,24 +159,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private IEnumerable<Series> SeriesOf(ChartArea area)
         {
             foreach (Series series in Series)
-            {
-                bool inArea = series.ChartArea == area.Name
-                    || (string.IsNullOrEmpty(series.ChartArea) && ChartAreas.IndexOf(area) == 0);
-                if (inArea && series.Enabled)
+                if (series.Enabled && (series.ChartArea == area.Name || (series.ChartArea == "" && ChartAreas.IndexOf(area) == 0)))
                     yield return series;
-            }
         }
 
         private List<Series> LegendItems(Legend legend)
         {
             List<Series> items = new List<Series>();
             foreach (Series series in Series)
-            {
-                bool inLegend = series.Legend == legend.Name
-                    || (string.IsNullOrEmpty(series.Legend) && Legends.IndexOf(legend) == 0);
-                if (inLegend && series.Enabled && series.IsVisibleInLegend)
+                if (series.Enabled && series.IsVisibleInLegend
+                    && (series.Legend == legend.Name || (series.Legend == "" && Legends.IndexOf(legend) == 0)))
                     items.Add(series);
-            }
             return items;
         }
 
@@ -225,30 +189,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 return s_measure.MeasureString(text, font);
         }
 
-        /// <summary>Pixel position of a point, false when it cannot be placed (NaN, log of a non-positive value).</summary>
+        /// <summary>Pixel position of a point; false when it cannot be placed (NaN, log of a non-positive value).</summary>
         private static bool MapPoint(ChartArea area, Series series, DataPoint point, out PointF p)
         {
-            double x = point.XValue, y = point.YValues[0];
-            double px, py;
+            double x = point.XValue, y = point.YValues[0], px, py;
             if (area.IsPolar)
             {
-                Axis radial = area.AxisY;
-                double r = (y - radial.Lo) / (radial.Hi - radial.Lo) * area.Radius;
-                double start = double.IsNaN(area.AxisX.Crossing) ? 0 : area.AxisX.Crossing;
-                double angle = (x + start) * Math.PI / 180;
+                // Angle x in degrees clockwise from the top, turned by the X axis' Crossing; radius y.
+                double r = (y - area.AxisY.Lo) / (area.AxisY.Hi - area.AxisY.Lo) * area.Radius;
+                double angle = (x + (double.IsNaN(area.AxisX.Crossing) ? 0 : area.AxisX.Crossing)) * Math.PI / 180;
                 px = area.Centre.X + r * Math.Sin(angle);
                 py = area.Centre.Y - r * Math.Cos(angle);
             }
             else
             {
                 Axis axisY = series.YAxisType == AxisType.Secondary ? area.AxisY2 : area.AxisY;
-                if (axisY.IsLog && y <= 0)
-                {
-                    p = PointF.Empty;
-                    return false;
-                }
                 px = area.AxisX.ToPixel(x);
-                py = axisY.ToPixel(y);
+                py = axisY.IsLog && y <= 0 ? double.NaN : axisY.ToPixel(y);
             }
             const double limit = 1e6;
             p = new PointF((float)Math.Max(-limit, Math.Min(limit, px)), (float)Math.Max(-limit, Math.Min(limit, py)));
@@ -257,7 +214,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         /// <summary>
         /// Lays the chart out in the given rectangle: titles and legends along the top, then the
-        /// chart areas one below the other, each with its axis ranges, ticks and plot rectangle.
+        /// chart areas one below the other.
         /// </summary>
         private void Arrange(Rectangle bounds)
         {
@@ -270,13 +227,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             foreach (Legend legend in Legends)
                 if (LegendItems(legend).Count > 0)
                     top += Font.Height + 6;
-            if (ChartAreas.Count == 0)
-                return;
-            float height = (content.Bottom - top) / ChartAreas.Count;
+            float height = (content.Bottom - top) / Math.Max(1, ChartAreas.Count);
             for (int i = 0; i < ChartAreas.Count; i++)
                 ArrangeArea(ChartAreas[i], new RectangleF(content.Left, top + i * height, content.Width, height));
         }
 
+        /// <summary>Works out an area's axis ranges, ticks and plot rectangle.</summary>
         private void ArrangeArea(ChartArea area, RectangleF bounds)
         {
             area.Bounds = bounds;
@@ -285,9 +241,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
             bool anyPrimary = false, anySecondary = false;
             foreach (Series series in SeriesOf(area))
             {
-                if (series.ChartType == SeriesChartType.Polar)
-                    area.IsPolar = true;
                 bool secondary = series.YAxisType == AxisType.Secondary;
+                area.IsPolar |= series.ChartType == SeriesChartType.Polar;
                 anyPrimary |= !secondary;
                 anySecondary |= secondary;
                 foreach (DataPoint point in series.Points)
@@ -296,18 +251,15 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     (secondary ? y2s : ys).Add(point.YValues[0]);
                 }
             }
-            foreach (Axis axis in new[] { area.AxisX, area.AxisY, area.AxisY2 })
-            {
-                bool horizontal = axis == area.AxisX;
-                axis.FrameStart = horizontal ? Frame.X : Frame.Y;
-                axis.FrameLength = Math.Max(1, horizontal ? Frame.Width : Frame.Height);
-            }
+            area.AxisX.FrameStart = Frame.X;
+            area.AxisX.FrameLength = Math.Max(1, Frame.Width);
+            area.AxisY.FrameStart = area.AxisY2.FrameStart = Frame.Y;
+            area.AxisY.FrameLength = area.AxisY2.FrameLength = Math.Max(1, Frame.Height);
 
             if (area.IsPolar)
             {
                 // A square plot centred in the area, with room round the circle for labels. X runs
                 // 0..720 across the circle's width, so 360 is the centre; Y is the radius.
-                ys.AddRange(y2s);
                 float radius = Math.Max(10, Math.Min(bounds.Width - 100, bounds.Height - 50) / 2);
                 area.Radius = radius;
                 area.Centre = new PointF(bounds.Left + bounds.Width / 2, bounds.Top + bounds.Height / 2);
@@ -316,40 +268,32 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 area.AxisX.Hi = area.AxisX.FullHi = 720;
                 area.AxisX.PixelStart = area.Centre.X - radius;
                 area.AxisX.PixelLength = 2 * radius;
+                ys.AddRange(y2s);
                 area.AxisY.Resolve(ys, true);
                 area.AxisY.PixelStart = area.Centre.Y;
                 area.AxisY.PixelLength = -radius;
-                area.AxisY.MakeTicks(4);
                 return;
             }
 
-            area.AxisX.Resolve(xs, false);
+            Axis axisX = area.AxisX;
+            axisX.Resolve(xs, false);
             area.AxisY.Resolve(ys, false);
             area.AxisY2.Resolve(y2s, false);
             area.ShowY = area.AxisY.IsShown && (anyPrimary || !anySecondary);
             area.ShowY2 = area.AxisY2.IsShown && anySecondary;
-
             float bottomSpace = 4;
-            if (area.AxisX.IsShown)
-            {
-                bottomSpace += TickLength + 2 + area.AxisX.LabelStyle.Font.Height;
-                if (!string.IsNullOrEmpty(area.AxisX.Title))
-                    bottomSpace += area.AxisX.TitleFont.Height + 2;
-            }
-            float plotTop = bounds.Top + 10, plotBottom = bounds.Bottom - bottomSpace;
-            float plotHeight = Math.Max(10, plotBottom - plotTop);
-            float left = bounds.Left + SideSpace(area.AxisY, area.ShowY, plotHeight, 10);
+            if (axisX.IsShown)
+                bottomSpace += TickLength + 2 + axisX.LabelStyle.Font.Height
+                    + (string.IsNullOrEmpty(axisX.Title) ? 0 : axisX.TitleFont.Height + 2);
+            float plotTop = bounds.Top + 10;
+            float plotHeight = Math.Max(10, bounds.Bottom - bottomSpace - plotTop);
             // Room on the right for the Y2 labels, or at least for half of the last X label.
-            float lastLabel = area.AxisX.IsShown ? Measure(area.AxisX.Label(area.AxisX.Hi), area.AxisX.LabelStyle.Font).Width / 2 + 4 : 10;
+            float lastLabel = axisX.IsShown ? Measure(axisX.Label(axisX.Hi), axisX.LabelStyle.Font).Width / 2 + 4 : 10;
+            float left = bounds.Left + SideSpace(area.AxisY, area.ShowY, plotHeight, 10);
             float right = bounds.Right - SideSpace(area.AxisY2, area.ShowY2, plotHeight, lastLabel);
             area.Plot = new RectangleF(left, plotTop, Math.Max(10, right - left), plotHeight);
-
-            foreach (Axis axis in new[] { area.AxisY, area.AxisY2 })
-            {
-                axis.PixelStart = area.Plot.Bottom;
-                axis.PixelLength = -area.Plot.Height;
-            }
-            Axis axisX = area.AxisX;
+            area.AxisY.PixelStart = area.AxisY2.PixelStart = area.Plot.Bottom;
+            area.AxisY.PixelLength = area.AxisY2.PixelLength = -area.Plot.Height;
             axisX.PixelStart = area.Plot.Left;
             axisX.PixelLength = area.Plot.Width;
             // As many X labels as fit side by side.
@@ -368,15 +312,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private static float SideSpace(Axis axis, bool shown, float plotHeight, float least)
         {
             axis.MakeTicks((int)Math.Max(2, plotHeight / 40));
-            if (!shown)
-                return least;
             float widest = 0;
-            if (axis.LabelStyle.Enabled)
+            if (shown && axis.LabelStyle.Enabled)
                 foreach (KeyValuePair<double, string> tick in axis.Ticks)
                     widest = Math.Max(widest, Measure(tick.Value, axis.LabelStyle.Font).Width);
-            if (!string.IsNullOrEmpty(axis.Title))
-                widest += axis.TitleFont.Height + 2;
-            return Math.Max(least, widest + TickLength + 4);
+            return shown ? Math.Max(least, widest + TickLength + 4) : least;
         }
 
         private void PaintChart(Graphics g, Rectangle bounds)
@@ -387,21 +327,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.FillRectangle(back, bounds);
             if (BorderSkin.SkinStyle == BorderSkinStyle.Emboss)
             {
-                Rectangle edge = new Rectangle(bounds.X + 1, bounds.Y + 1, bounds.Width - 3, bounds.Height - 3);
-                g.DrawRectangle(Pens.Gray, edge);
-                g.DrawLine(Pens.White, edge.Left + 1, edge.Top + 1, edge.Right - 1, edge.Top + 1);
-                g.DrawLine(Pens.White, edge.Left + 1, edge.Top + 1, edge.Left + 1, edge.Bottom - 1);
+                g.DrawRectangle(Pens.Gray, bounds.X + 1, bounds.Y + 1, bounds.Width - 3, bounds.Height - 3);
+                g.DrawLine(Pens.White, bounds.X + 2, bounds.Y + 2, bounds.Right - 3, bounds.Y + 2);
+                g.DrawLine(Pens.White, bounds.X + 2, bounds.Y + 2, bounds.X + 2, bounds.Bottom - 3);
             }
 
             float top = bounds.Top + 6;
             foreach (Title title in Titles)
-            {
-                if (string.IsNullOrEmpty(title.Text))
-                    continue;
-                SizeF size = Measure(title.Text, title.Font);
-                g.DrawString(title.Text, title.Font, Brushes.Black, bounds.Left + (bounds.Width - size.Width) / 2, top);
-                top += title.Font.Height + 4;
-            }
+                if (!string.IsNullOrEmpty(title.Text))
+                {
+                    float width = Measure(title.Text, title.Font).Width;
+                    g.DrawString(title.Text, title.Font, Brushes.Black, bounds.Left + (bounds.Width - width) / 2, top);
+                    top += title.Font.Height + 4;
+                }
             foreach (Legend legend in Legends)
             {
                 List<Series> items = LegendItems(legend);
@@ -409,14 +347,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     continue;
                 float width = 0;
                 foreach (Series series in items)
-                    width += 24 + Measure(LegendTextOf(series), Font).Width + 12;
-                float x = bounds.Left + (bounds.Width - width) / 2, y = top + Font.Height / 2f;
+                    width += 36 + Measure(LegendTextOf(series), Font).Width;
+                float x = bounds.Left + (bounds.Width - width) / 2;
                 foreach (Series series in items)
                 {
                     using (Pen pen = new Pen(ColorOf(series), Math.Max(2, series.BorderWidth)))
-                        g.DrawLine(pen, x, y, x + 20, y);
+                        g.DrawLine(pen, x, top + Font.Height / 2f, x + 20, top + Font.Height / 2f);
                     g.DrawString(LegendTextOf(series), Font, Brushes.Black, x + 24, top);
-                    x += 24 + Measure(LegendTextOf(series), Font).Width + 12;
+                    x += 36 + Measure(LegendTextOf(series), Font).Width;
                 }
                 top += Font.Height + 6;
             }
@@ -448,29 +386,26 @@ namespace System.Windows.Forms.DataVisualization.Charting
             g.Restore(state);
         }
 
+        /// <summary>A line through the points; a point that cannot be placed breaks it.</summary>
         private void DrawSeries(Graphics g, ChartArea area, Series series)
         {
             List<PointF> run = new List<PointF>();
-            using (Pen pen = new Pen(ColorOf(series), Math.Max(1, series.BorderWidth)))
-            {
-                pen.LineJoin = LineJoin.Round;
+            using (Pen pen = new Pen(ColorOf(series), Math.Max(1, series.BorderWidth)) { LineJoin = LineJoin.Round })
                 for (int i = 0; i <= series.Points.Count; i++)
                 {
                     PointF p;
                     if (i < series.Points.Count && MapPoint(area, series, series.Points[i], out p))
-                    {
                         run.Add(p);
-                        continue;
+                    else
+                    {
+                        if (run.Count > 1)
+                            g.DrawLines(pen, run.ToArray());
+                        run.Clear();
                     }
-                    // A point that cannot be placed breaks the line.
-                    if (run.Count > 1)
-                        g.DrawLines(pen, run.ToArray());
-                    run.Clear();
                 }
-            }
         }
 
-        private void DrawCursor(Graphics g, ChartArea area)
+        private static void DrawCursor(Graphics g, ChartArea area)
         {
             Cursor cursor = area.CursorX;
             if (double.IsNaN(cursor.Position) || cursor.Position < area.AxisX.Lo || cursor.Position > area.AxisX.Hi)
@@ -484,6 +419,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
+        /// <summary>The plot frame, grid lines, tick marks, labels and axis lines of a plain area.</summary>
         private static void DrawAxes(Graphics g, ChartArea area)
         {
             RectangleF plot = area.Plot;
@@ -491,87 +427,51 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Axis x = area.AxisX;
             if (x.IsShown)
             {
-                DrawGridAndTicks(g, x, true, plot.Bottom, plot.Top, 1);
-                if (x.LabelStyle.Enabled)
+                foreach (KeyValuePair<double, string> tick in x.Ticks)
                 {
-                    using (Brush brush = new SolidBrush(x.LabelStyle.ForeColor))
-                        foreach (KeyValuePair<double, string> tick in x.Ticks)
-                        {
-                            SizeF size = Measure(tick.Value, x.LabelStyle.Font);
-                            float px = (float)x.ToPixel(tick.Key);
-                            g.DrawString(tick.Value, x.LabelStyle.Font, brush, px - size.Width / 2, plot.Bottom + TickLength + 1);
-                        }
+                    float px = (float)x.ToPixel(tick.Key);
+                    DrawTick(g, x, px, plot.Top, px, plot.Bottom, px, plot.Bottom + TickLength);
+                    SizeF size = Measure(tick.Value, x.LabelStyle.Font);
+                    DrawLabel(g, x, tick.Value, px - size.Width / 2, plot.Bottom + TickLength + 1);
                 }
                 if (!string.IsNullOrEmpty(x.Title))
-                {
-                    SizeF size = Measure(x.Title, x.TitleFont);
-                    float y = plot.Bottom + TickLength + 3 + x.LabelStyle.Font.Height;
-                    g.DrawString(x.Title, x.TitleFont, Brushes.Black, plot.Left + (plot.Width - size.Width) / 2, y);
-                }
+                    g.DrawString(x.Title, x.TitleFont, Brushes.Black, plot.Left + (plot.Width - Measure(x.Title, x.TitleFont).Width) / 2,
+                        plot.Bottom + TickLength + 3 + x.LabelStyle.Font.Height);
                 DrawAxisLine(g, x, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
             }
-            if (area.ShowY)
-                DrawYAxis(g, area.AxisY, plot, plot.Left, -1);
-            if (area.ShowY2)
-                DrawYAxis(g, area.AxisY2, plot, plot.Right, 1);
-        }
-
-        private static void DrawYAxis(Graphics g, Axis axis, RectangleF plot, float at, int side)
-        {
-            DrawGridAndTicks(g, axis, false, at, side < 0 ? plot.Right : plot.Left, side);
-            float widest = 0;
-            if (axis.LabelStyle.Enabled)
+            for (int side = -1; side <= 1; side += 2)
             {
-                using (Brush brush = new SolidBrush(axis.LabelStyle.ForeColor))
-                    foreach (KeyValuePair<double, string> tick in axis.Ticks)
-                    {
-                        SizeF size = Measure(tick.Value, axis.LabelStyle.Font);
-                        widest = Math.Max(widest, size.Width);
-                        float py = (float)axis.ToPixel(tick.Key) - size.Height / 2;
-                        float px = side < 0 ? at - TickLength - 2 - size.Width : at + TickLength + 2;
-                        g.DrawString(tick.Value, axis.LabelStyle.Font, brush, px, py);
-                    }
-            }
-            if (!string.IsNullOrEmpty(axis.Title))
-            {
-                float px = side < 0 ? at - TickLength - 4 - widest - axis.TitleFont.Height : at + TickLength + 4 + widest;
-                using (StringFormat format = new StringFormat(StringFormatFlags.DirectionVertical))
-                    g.DrawString(axis.Title, axis.TitleFont, Brushes.Black, px, plot.Top, format);
-            }
-            DrawAxisLine(g, axis, at, plot.Top, at, plot.Bottom);
-        }
-
-        /// <summary>
-        /// Grid lines across the plot and tick marks outside it. The axis runs along the line
-        /// "at" (a Y for the X axis, an X for a Y axis), "across" is the opposite edge of the plot
-        /// and "outward" (+1 or -1) the side the ticks point to.
-        /// </summary>
-        private static void DrawGridAndTicks(Graphics g, Axis axis, bool horizontal, float at, float across, int outward)
-        {
-            List<double> majors = new List<double>();
-            foreach (KeyValuePair<double, string> tick in axis.Ticks)
-                majors.Add(tick.Key);
-            DrawLines(g, axis.MajorGrid.Enabled, axis.MajorGrid.LineColor, axis.MajorGrid.LineWidth, axis, majors, horizontal, at, across);
-            DrawLines(g, axis.MinorGrid.Enabled, axis.MinorGrid.LineColor, axis.MinorGrid.LineWidth, axis, axis.MinorTicks, horizontal, at, across);
-            DrawLines(g, axis.MajorTickMark.Enabled, axis.MajorTickMark.LineColor, 1, axis, majors, horizontal, at, at + outward * TickLength);
-            DrawLines(g, axis.MinorTickMark.Enabled, axis.MinorTickMark.LineColor, 1, axis, axis.MinorTicks, horizontal, at, at + outward * TickLength * 0.6f);
-        }
-
-        private static void DrawLines(Graphics g, bool enabled, Color color, int width, Axis axis, List<double> values, bool horizontal, float from, float to)
-        {
-            if (!enabled)
-                return;
-            using (Pen pen = new Pen(color, Math.Max(1, width)))
-                foreach (double value in values)
+                Axis y = side < 0 ? area.AxisY : area.AxisY2;
+                if (!(side < 0 ? area.ShowY : area.ShowY2))
+                    continue;
+                float at = side < 0 ? plot.Left : plot.Right, across = side < 0 ? plot.Right : plot.Left;
+                foreach (KeyValuePair<double, string> tick in y.Ticks)
                 {
-                    if (value < axis.Lo || value > axis.Hi)
-                        continue;
-                    float p = (float)axis.ToPixel(value);
-                    if (horizontal)
-                        g.DrawLine(pen, p, from, p, to);
-                    else
-                        g.DrawLine(pen, from, p, to, p);
+                    float py = (float)y.ToPixel(tick.Key);
+                    DrawTick(g, y, at, py, across, py, at + side * TickLength, py);
+                    SizeF size = Measure(tick.Value, y.LabelStyle.Font);
+                    DrawLabel(g, y, tick.Value, side < 0 ? at - TickLength - 2 - size.Width : at + TickLength + 2, py - size.Height / 2);
                 }
+                DrawAxisLine(g, y, at, plot.Top, at, plot.Bottom);
+            }
+        }
+
+        /// <summary>A grid line from (x1, y1) across to (x2, y2) and a tick mark from (x1, y1) out to (tx, ty).</summary>
+        private static void DrawTick(Graphics g, Axis axis, float x1, float y1, float x2, float y2, float tx, float ty)
+        {
+            if (axis.MajorGrid.Enabled)
+                using (Pen pen = new Pen(axis.MajorGrid.LineColor, Math.Max(1, axis.MajorGrid.LineWidth)))
+                    g.DrawLine(pen, x1, y1, x2, y2);
+            if (axis.MajorTickMark.Enabled)
+                using (Pen pen = new Pen(axis.MajorTickMark.LineColor))
+                    g.DrawLine(pen, x1, y1, tx, ty);
+        }
+
+        private static void DrawLabel(Graphics g, Axis axis, string text, float x, float y)
+        {
+            if (axis.LabelStyle.Enabled && text.Length > 0)
+                using (Brush brush = new SolidBrush(axis.LabelStyle.ForeColor))
+                    g.DrawString(text, axis.LabelStyle.Font, brush, x, y);
         }
 
         private static void DrawAxisLine(Graphics g, Axis axis, float x1, float y1, float x2, float y2)
@@ -580,54 +480,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.DrawLine(pen, x1, y1, x2, y2);
         }
 
-        /// <summary>The circle of a polar area, its grid if enabled, and the angle labels.</summary>
+        /// <summary>The circle of a polar area and, when it has custom labels, those round it.</summary>
         private static void DrawPolarFrame(Graphics g, ChartArea area)
         {
+            Axis angles = area.AxisX;
+            if (!angles.IsShown)
+                return;
             PointF c = area.Centre;
             float r = area.Radius;
-            Axis angles = area.AxisX, radii = area.AxisY;
-            double start = double.IsNaN(angles.Crossing) ? 0 : angles.Crossing;
-            if (radii.IsShown && radii.MajorGrid.Enabled)
-                using (Pen pen = new Pen(radii.MajorGrid.LineColor, radii.MajorGrid.LineWidth))
-                    foreach (KeyValuePair<double, string> tick in radii.Ticks)
-                    {
-                        float rr = (float)((tick.Key - radii.Lo) / (radii.Hi - radii.Lo) * r);
-                        if (rr > 0 && rr < r)
-                            g.DrawEllipse(pen, c.X - rr, c.Y - rr, 2 * rr, 2 * rr);
-                    }
-            if (angles.IsShown && angles.MajorGrid.Enabled)
-                using (Pen pen = new Pen(angles.MajorGrid.LineColor, angles.MajorGrid.LineWidth))
-                    for (int a = 0; a < 360; a += 30)
-                    {
-                        double rad = (a + start) * Math.PI / 180;
-                        g.DrawLine(pen, c.X, c.Y, c.X + r * (float)Math.Sin(rad), c.Y - r * (float)Math.Cos(rad));
-                    }
-            if (angles.IsShown)
+            using (Pen pen = new Pen(angles.LineColor, Math.Max(1, angles.LineWidth)))
+                g.DrawEllipse(pen, c.X - r, c.Y - r, 2 * r, 2 * r);
+            foreach (CustomLabel label in angles.CustomLabels)
             {
-                using (Pen pen = new Pen(angles.LineColor, Math.Max(1, angles.LineWidth)))
-                    g.DrawEllipse(pen, c.X - r, c.Y - r, 2 * r, 2 * r);
-                if (angles.LabelStyle.Enabled)
-                    using (Brush brush = new SolidBrush(angles.LabelStyle.ForeColor))
-                        for (int i = 0; i < 12; i++)
-                        {
-                            // Custom labels, when given, stand in for the twelve automatic ones.
-                            string text = (i * 30).ToString();
-                            double angle = i * 30;
-                            if (angles.CustomLabels.Count > 0)
-                            {
-                                if (i >= angles.CustomLabels.Count)
-                                    break;
-                                text = angles.CustomLabels[i].Text;
-                                angle = (angles.CustomLabels[i].From + angles.CustomLabels[i].To) / 2;
-                            }
-                            if (text.Length == 0)
-                                continue;
-                            SizeF size = Measure(text, angles.LabelStyle.Font);
-                            double rad = (angle + start) * Math.PI / 180;
-                            float lx = c.X + (r + 4 + size.Width / 2) * (float)Math.Sin(rad);
-                            float ly = c.Y - (r + 4 + size.Height / 2) * (float)Math.Cos(rad);
-                            g.DrawString(text, angles.LabelStyle.Font, brush, lx - size.Width / 2, ly - size.Height / 2);
-                        }
+                SizeF size = Measure(label.Text, angles.LabelStyle.Font);
+                double angle = ((label.From + label.To) / 2 + (double.IsNaN(angles.Crossing) ? 0 : angles.Crossing)) * Math.PI / 180;
+                float x = c.X + (r + 4 + size.Width / 2) * (float)Math.Sin(angle) - size.Width / 2;
+                float y = c.Y - (r + 4 + size.Height / 2) * (float)Math.Cos(angle) - size.Height / 2;
+                DrawLabel(g, angles, label.Text, x, y);
             }
         }
     }

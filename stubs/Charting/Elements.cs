@@ -9,9 +9,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public class ChartAreaCollection : Collection<ChartArea>
     {
-        internal ChartAreaCollection()
-        {
-        }
+        internal ChartAreaCollection() { }
 
         public ChartArea this[string name]
         {
@@ -27,9 +25,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class SeriesCollection : Collection<Series>
     {
-        internal SeriesCollection()
-        {
-        }
+        internal SeriesCollection() { }
 
         public Series this[string name]
         {
@@ -45,48 +41,31 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class LegendCollection : Collection<Legend>
     {
-        internal LegendCollection()
-        {
-        }
+        internal LegendCollection() { }
     }
 
     public class TitleCollection : Collection<Title>
     {
-        internal TitleCollection()
-        {
-        }
+        internal TitleCollection() { }
     }
 
+    /// <summary>A row of series names with their line colours; always drawn along the top.</summary>
     public class Legend
     {
-        public Legend()
-        {
-            Name = "";
-        }
-
-        public string Name { get; set; }
+        public string Name { get; set; } = "";
         public Docking Docking { get; set; }
     }
 
     public class Title
     {
-        public Title()
-        {
-            Name = "";
-            Text = "";
-            Font = new Font(FontFamily.GenericSansSerif, 8.25f);
-        }
-
-        public string Name { get; set; }
-        public string Text { get; set; }
-        public Font Font { get; set; }
+        public string Name { get; set; } = "";
+        public string Text { get; set; } = "";
+        public Font Font { get; set; } = new Font(FontFamily.GenericSansSerif, 8.25f);
     }
 
     public class BorderSkin
     {
-        internal BorderSkin()
-        {
-        }
+        internal BorderSkin() { }
 
         /// <summary>Emboss draws a raised frame round the chart.</summary>
         public BorderSkinStyle SkinStyle { get; set; }
@@ -96,10 +75,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         private readonly Chart m_chart;
 
-        internal PrintingManager(Chart chart)
-        {
-            m_chart = chart;
-        }
+        internal PrintingManager(Chart chart) => m_chart = chart;
 
         /// <summary>Paints the chart, with its PrePaint and PostPaint drawing, into the rectangle.</summary>
         public void PrintPaint(Graphics graphics, Rectangle position)

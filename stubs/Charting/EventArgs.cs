@@ -17,8 +17,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>The ChartArea being painted.</summary>
-        public object ChartElement { get; private set; }
-        public ChartGraphics ChartGraphics { get; private set; }
+        public object ChartElement { get; }
+        public ChartGraphics ChartGraphics { get; }
     }
 
     /// <summary>
@@ -35,7 +35,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Graphics = graphics;
         }
 
-        public Graphics Graphics { get; private set; }
+        public Graphics Graphics { get; }
 
         /// <summary>Turns a position in percent of the chart into pixels.</summary>
         public PointF GetAbsolutePoint(PointF point)
@@ -54,26 +54,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class CursorEventArgs : EventArgs
     {
-        internal CursorEventArgs(double newPosition)
-        {
-            NewPosition = newPosition;
-        }
+        internal CursorEventArgs(double newPosition) => NewPosition = newPosition;
 
         /// <summary>The cursor's new X position in axis units.</summary>
-        public double NewPosition { get; private set; }
+        public double NewPosition { get; }
     }
 
     public class ToolTipEventArgs : EventArgs
     {
-        internal ToolTipEventArgs(HitTestResult hitTestResult)
-        {
-            HitTestResult = hitTestResult;
-            Text = "";
-        }
+        internal ToolTipEventArgs(HitTestResult hitTestResult) => HitTestResult = hitTestResult;
 
-        public HitTestResult HitTestResult { get; private set; }
+        public HitTestResult HitTestResult { get; }
         /// <summary>Set by the handler; empty shows no tooltip.</summary>
-        public string Text { get; set; }
+        public string Text { get; set; } = "";
     }
 
     public class HitTestResult
@@ -85,22 +78,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
             PointIndex = pointIndex;
         }
 
-        public ChartElementType ChartElementType { get; private set; }
+        public ChartElementType ChartElementType { get; }
         /// <summary>Index of the point in Series.Points, or -1.</summary>
-        public int PointIndex { get; private set; }
+        public int PointIndex { get; }
         /// <summary>The series of the point hit, or null.</summary>
-        public Series Series { get; private set; }
+        public Series Series { get; }
     }
 
     /// <summary>Declared for the program's handler; this stand-in draws no scroll bars.</summary>
     public class ScrollBarEventArgs : EventArgs
     {
-        internal ScrollBarEventArgs(ScrollBarButtonType buttonType)
-        {
-            ButtonType = buttonType;
-        }
+        internal ScrollBarEventArgs(ScrollBarButtonType buttonType) => ButtonType = buttonType;
 
-        public ScrollBarButtonType ButtonType { get; private set; }
+        public ScrollBarButtonType ButtonType { get; }
         public bool IsHandled { get; set; }
     }
 }

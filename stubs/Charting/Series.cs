@@ -9,35 +9,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public class Series
     {
-        public Series()
-        {
-            Name = "";
-            ChartArea = "";
-            Legend = "";
-            LegendText = "";
-            BorderWidth = 1;
-            Enabled = true;
-            IsVisibleInLegend = true;
-            Points = new DataPointCollection();
-        }
-
-        public string Name { get; set; }
+        public string Name { get; set; } = "";
         /// <summary>Name of the chart area it is drawn in; empty means the first one.</summary>
-        public string ChartArea { get; set; }
+        public string ChartArea { get; set; } = "";
         /// <summary>Name of the legend it is listed in; empty means the first one.</summary>
-        public string Legend { get; set; }
+        public string Legend { get; set; } = "";
         public SeriesChartType ChartType { get; set; }
         public AxisType YAxisType { get; set; }
         public ChartValueType XValueType { get; set; }
         public ChartValueType YValueType { get; set; }
         /// <summary>Line colour; Color.Empty picks one by the series' place in the chart.</summary>
         public Color Color { get; set; }
-        public int BorderWidth { get; set; }
-        public bool Enabled { get; set; }
-        public bool IsVisibleInLegend { get; set; }
+        public int BorderWidth { get; set; } = 1;
+        public bool Enabled { get; set; } = true;
+        public bool IsVisibleInLegend { get; set; } = true;
         /// <summary>Text shown in the legend; empty means the name.</summary>
-        public string LegendText { get; set; }
-        public DataPointCollection Points { get; private set; }
+        public string LegendText { get; set; } = "";
+        public DataPointCollection Points { get; } = new DataPointCollection();
     }
 
     public class DataPoint
@@ -48,15 +36,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
             YValues = new double[] { y };
         }
 
-        public double XValue { get; private set; }
-        public double[] YValues { get; private set; }
+        public double XValue { get; }
+        public double[] YValues { get; }
     }
 
     public class DataPointCollection : Collection<DataPoint>
     {
-        internal DataPointCollection()
-        {
-        }
+        internal DataPointCollection() { }
 
         /// <summary>Appends a point and returns its index.</summary>
         public int AddXY(double xValue, double yValue)
@@ -65,29 +51,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
             return Count - 1;
         }
 
-        /// <summary>The point with the smallest first Y value (the first such), or null when empty.</summary>
-        public DataPoint FindMinByValue()
-        {
-            return FindExtreme(-1);
-        }
+        /// <summary>The (first) point with the smallest first Y value, or null when empty.</summary>
+        public DataPoint FindMinByValue() => FindExtreme(-1);
 
-        /// <summary>The point with the largest first Y value (the first such), or null when empty.</summary>
-        public DataPoint FindMaxByValue()
-        {
-            return FindExtreme(1);
-        }
+        /// <summary>The (first) point with the largest first Y value, or null when empty.</summary>
+        public DataPoint FindMaxByValue() => FindExtreme(1);
 
         private DataPoint FindExtreme(int sign)
         {
             DataPoint best = null;
             foreach (DataPoint point in this)
-            {
-                double y = point.YValues[0];
-                if (double.IsNaN(y))
-                    continue;
-                if (best == null || sign * (y - best.YValues[0]) > 0)
+                if (!double.IsNaN(point.YValues[0]) && (best == null || sign * (point.YValues[0] - best.YValues[0]) > 0))
                     best = point;
-            }
             return best;
         }
     }

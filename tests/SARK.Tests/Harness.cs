@@ -1,0 +1,222 @@
+// Test helpers: build and show the main window as Program.Main does, on one STA thread, and
+// drive it through its controls and menu items by name.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Numerics;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SARK_Plots.Tests
+{
+    public static class Ui
+    {
+        [ThreadStatic] private static Exception s_dialogError;
+
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sark_test_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        /// <summary>
+        /// Runs body with a shown SARK_Form whose APPDATA is appData (a new folder when null); the
+        /// form is closed afterwards, which saves its settings.
+        /// </summary>
+        public static void WithForm(Action<SARK_Form> body, string appData = null)
+        {
+            Environment.SetEnvironmentVariable("APPDATA", appData ?? NewFolder());
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    using (SARK_Form form = new SARK_Form())
+                    {
+                        CloseUnexpectedMessages();
+                        form.Show();
+                        Pump(300);
+                        try
+                        {
+                            body(form);
+                        }
+                        finally
+                        {
+                            form.Close();
+                        }
+                    }
+                    if (s_dialogError != null)
+                        throw s_dialogError;
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        /// <summary>
+        /// A message box that no test waits for is recorded as a failure and closed, so that a
+        /// run never hangs on it.
+        /// </summary>
+        private static void CloseUnexpectedMessages()
+        {
+            Form seen = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 1000;
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "MessageBoxForm");
+                if (box != null && box == seen)
+                {
+                    s_dialogError = s_dialogError ?? new Exception("unexpected message: " + MessageText(box));
+                    box.Close();
+                }
+                seen = box;
+            };
+            timer.Start();
+        }
+
+        private static string MessageText(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+        }
+
+        public static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static void WaitFor(Func<bool> done, string what, int timeoutMs = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
+            while (!done())
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("waited for " + what);
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        public static ToolStripMenuItem Menu(Form form, string name)
+        {
+            return (ToolStripMenuItem)Find<MenuStrip>(form, "menuMain").Items.Find(name, true).Single();
+        }
+
+        public static string Text(Form form, string name)
+        {
+            return Find<Control>(form, name).Text;
+        }
+
+        public static string Status(Form form, string name)
+        {
+            return Find<StatusStrip>(form, "statusStripMain").Items[name].Text;
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// Once a visible form of type T opens (a modal dialog), runs act on it from a timer of the
+        /// calling thread. A failure is kept, the dialog closed and the failure thrown at the end
+        /// of WithForm.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> act) where T : Form
+        {
+            WhenShown(f => f is T, f => act((T)f));
+        }
+
+        public static void WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && match(f));
+                if (dlg == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                try
+                {
+                    act(dlg);
+                }
+                catch (Exception ex)
+                {
+                    s_dialogError = s_dialogError ?? ex;
+                    dlg.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        /// <summary>
+        /// Runs trigger and returns the text of the message box it shows (closed here).
+        /// </summary>
+        public static string MessageOf(Action trigger)
+        {
+            string text = null;
+            WhenShown(f => f.GetType().Name == "MessageBoxForm", f =>
+            {
+                text = MessageText(f);
+                f.Close();
+            });
+            trigger();
+            return text;
+        }
+
+        public static void Click(Form form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Writes a file in the program's CSV format: one row per impedance, from startHz by
+        /// stepHz.
+        /// </summary>
+        public static string WriteCsv(string path, int startHz, int stepHz, Complex[] z)
+        {
+            using (StreamWriter w = new StreamWriter(path))
+            {
+                w.WriteLine("\"Zplots Generated Data\"");
+                w.WriteLine("\"Freq(MHz)\",\"Rs\",\"Xs\"");
+                for (int i = 0; i < z.Length; i++)
+                {
+                    w.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0:f6},{1:f6},{2:f6}",
+                        (startHz + (double)i * stepHz) / 1e6, z[i].Real, z[i].Imaginary));
+                }
+            }
+            return path;
+        }
+
+        public static Complex[] Repeat(Complex z, int count)
+        {
+            return Enumerable.Repeat(z, count).ToArray();
+        }
+    }
+}
