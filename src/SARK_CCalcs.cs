@@ -66,6 +66,9 @@ namespace SARK_Plots
         public static double GetParmVal(eMeasParam param, MeasData meas, Complex cxZ0, double freq)
         {
             Complex z = meas.cxZ;
+            // a point not measured holds NaN in its real part
+            if (double.IsNaN(z.Real))
+                return double.NaN;
             Complex rho = Z2Rho(z, cxZ0);
             double w = 2 * Math.PI * freq;
             double zMag2 = z.Magnitude * z.Magnitude;

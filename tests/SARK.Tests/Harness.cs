@@ -123,7 +123,18 @@ namespace SARK_Plots.Tests
 
         public static ToolStripMenuItem Menu(Form form, string name)
         {
-            return (ToolStripMenuItem)Find<MenuStrip>(form, "menuMain").Items.Find(name, true).Single();
+            return FindItem(Find<MenuStrip>(form, "menuMain").Items, name);
+        }
+
+        private static ToolStripMenuItem FindItem(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                ToolStripMenuItem found = item.Name == name ? item : FindItem(item.DropDownItems, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         public static string Text(Form form, string name)
@@ -188,6 +199,31 @@ namespace SARK_Plots.Tests
             });
             trigger();
             return text;
+        }
+
+        /// <summary>
+        /// Answers the next Open or Save file dialog with path.
+        /// </summary>
+        public static void AnswerFileDialog(string path)
+        {
+            WhenShown(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm", f =>
+            {
+                Control[] all = f.Controls.Cast<Control>().ToArray();
+                all.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                all.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+            });
+        }
+
+        public static void OpenFile(Form form, string path)
+        {
+            AnswerFileDialog(path);
+            Menu(form, "toolStripMenuItemOpenCSV").PerformClick();
+        }
+
+        public static void SaveFile(Form form, string path)
+        {
+            AnswerFileDialog(path);
+            Menu(form, "toolStripMenuItemSaveCSV").PerformClick();
         }
 
         public static void Click(Form form, string name)
