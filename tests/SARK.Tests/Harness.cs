@@ -226,6 +226,35 @@ namespace SARK_Plots.Tests
             Menu(form, "toolStripMenuItemSaveCSV").PerformClick();
         }
 
+        /// <summary>
+        /// Types text into a box and leaves it, as a user does.
+        /// </summary>
+        public static void Type(Control root, string name, string text)
+        {
+            Control box = Find<Control>(root, name);
+            box.Text = text;
+            Raise(box, "OnLeave", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Raises a control's event through its protected On... method.
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+        }
+
+        /// <summary>
+        /// Runs one sweep in Single mode and waits until it ends and the views are updated.
+        /// </summary>
+        public static void SingleSweep(Form form)
+        {
+            Find<RadioButton>(form, "radioButtonSingle").Checked = true;
+            Click(form, "buttonRun");
+            WaitFor(() => !Field<bool>(form, "m_bIsRunning"), "the sweep to end");
+            Pump(300);
+        }
+
         public static void Click(Form form, string name)
         {
             Find<Button>(form, name).PerformClick();
