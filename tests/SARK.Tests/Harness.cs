@@ -241,7 +241,7 @@ namespace SARK_Plots.Tests
         /// </summary>
         public static void Raise(Control control, string method, EventArgs args)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { args });
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null).Invoke(control, new object[] { args });
         }
 
         /// <summary>
