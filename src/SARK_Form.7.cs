@@ -222,9 +222,9 @@ namespace SARK_Plots
 
             try
             {
-                // A bare filename with no backslash is placed in the default data folder. A
-                // doubled separator from the join is collapsed.
-                if (sFilename.IndexOf("\\") < 0)
+                // A bare filename (no backslash, not a rooted path) is placed in the default data
+                // folder. A doubled separator from the join is collapsed.
+                if (sFilename.IndexOf("\\") < 0 && !Path.IsPathRooted(sFilename))
                 {
                     sFilename = m_sDefaultDataFolder + "\\" + sFilename;
                     sFilename = sFilename.Replace(@"\\", @"\");
