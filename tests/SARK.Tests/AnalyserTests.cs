@@ -26,12 +26,12 @@ namespace SARK_Plots.Tests
             Ui.WithForm(form =>
             {
                 Ui.Click(form, "buttonDisconnect");
-                Ui.Pump(300);
+                Ui.Refreshed(form);
                 Assert.Equal("Disconnected", Ui.Status(form, "toolStripStatusLabelConnect"));
                 Ui.Click(form, "buttonRun");
                 Assert.False(Ui.Field<bool>(form, "m_bIsRunning"));
                 Ui.Click(form, "buttonConnect");
-                Ui.Pump(300);
+                Ui.Refreshed(form);
                 Assert.Equal("Connected (0300)", Ui.Status(form, "toolStripStatusLabelConnect"));
             });
         }
@@ -46,7 +46,7 @@ namespace SARK_Plots.Tests
                 {
                     Assert.Equal("Disconnected", Ui.Status(form, "toolStripStatusLabelConnect"));
                     Ui.Click(form, "buttonConnect");
-                    Ui.Pump(300);
+                    Ui.Refreshed(form);
                     Assert.Equal("Disconnected", Ui.Status(form, "toolStripStatusLabelConnect"));
                 });
             }
@@ -80,12 +80,12 @@ namespace SARK_Plots.Tests
             {
                 Ui.Find<RadioButton>(form, "radioButtonContinuous").Checked = true;
                 Ui.Click(form, "buttonRun");
-                Ui.Pump(1000);
+                Ui.WaitFor(() => !double.IsNaN(form.GetRawZ(form.m_NumPointsCurrent).Real), "a whole sweep");
+                Ui.Refreshed(form);
                 Assert.Equal("Running", Ui.Status(form, "toolStripStatusLabelRun"));
                 Assert.True(((ToolStripProgressBar)Ui.Find<StatusStrip>(form, "statusStripMain").Items["toolStripProgressBarCapture"]).Value > 0);
-                Assert.False(double.IsNaN(form.GetRawZ(form.m_NumPointsCurrent).Real));
                 Ui.Click(form, "buttonStop");
-                Ui.Pump(300);
+                Ui.Refreshed(form);
                 Assert.Equal("Stop", Ui.Status(form, "toolStripStatusLabelRun"));
             });
         }

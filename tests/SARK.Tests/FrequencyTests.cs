@@ -49,9 +49,8 @@ namespace SARK_Plots.Tests
                 Ui.Find<NumericUpDown>(form, "numericUpDownSpan").Value = 20000000;
                 Assert.Equal(105005000, form.m_StartFreq);
                 Assert.Equal(20000000 / 258, form.m_FreqStep);
-                Ui.Pump(500);
                 Complex expected = AnalyserTests.Model(105005000 + 258 * (20000000 / 258));
-                Assert.True((form.GetRawZ(258) - expected).Magnitude < 1e-3, form.GetRawZ(258) + " != " + expected);
+                Ui.WaitFor(() => (form.GetRawZ(258) - expected).Magnitude < 1e-3, "the last point at the stop of the new span");
 
                 Ui.Find<NumericUpDown>(form, "numericUpDownCenterFreq").Value = 5010000;
                 Assert.Equal(10000000, form.m_Span);

@@ -42,7 +42,7 @@ namespace SARK_Plots.Tests
                     {
                         CloseUnexpectedMessages();
                         form.Show();
-                        Pump(300);
+                        Refreshed(form);
                         try
                         {
                             body(form);
@@ -94,14 +94,18 @@ namespace SARK_Plots.Tests
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
         }
 
-        public static void Pump(int ms)
+        /// <summary>
+        /// Waits until the form's refresh timer has ticked twice, so that its labels and charts
+        /// show what is there now.
+        /// </summary>
+        public static void Refreshed(Form form)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            System.Windows.Forms.Timer timer = Field<System.Windows.Forms.Timer>(form, "timerGraphRefresh");
+            int ticks = 0;
+            EventHandler count = (s, e) => ticks++;
+            timer.Tick += count;
+            WaitFor(() => ticks >= 2, "the refresh timer");
+            timer.Tick -= count;
         }
 
         public static void WaitFor(Func<bool> done, string what, int timeoutMs = 10000)
@@ -252,7 +256,7 @@ namespace SARK_Plots.Tests
             Find<RadioButton>(form, "radioButtonSingle").Checked = true;
             Click(form, "buttonRun");
             WaitFor(() => !Field<bool>(form, "m_bIsRunning"), "the sweep to end");
-            Pump(300);
+            Refreshed(form);
         }
 
         public static void Click(Form form, string name)

@@ -51,7 +51,6 @@ namespace SARK_Plots.Tests
         {
             Ui.WithForm(form =>
             {
-                Ui.Pump(300);
                 Assert.Equal("Net: None", Ui.Status(form, "toolStripStatusLabelMatch"));
                 form.m_Match_Data.m_selected_net = (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP1LL;
                 Ui.WaitFor(() => Ui.Status(form, "toolStripStatusLabelMatch") != "Net: None", "the status");

@@ -142,7 +142,7 @@ namespace SARK_Plots.Tests
                     Assert.Equal(form.m_tdr_chart.Freq2Distance(230000000 / zoom.Item2), axis.ScaleView.ViewMaximum, 6);
                 }
                 Ui.Click(form, "buttonZoomReset");
-                Ui.Pump(300);
+                Ui.Refreshed(form);
                 Assert.Equal("Zoom: none", Ui.Text(form, "labelZoom"));
                 Assert.Equal(meters, axis.ScaleView.ViewMaximum, 6);
             });
