@@ -252,13 +252,21 @@ namespace SARK_Plots
         }
 
         /// <summary>
+        /// A length typed in the unit shown (lenmult), in feet.
+        /// </summary>
+        private double ToFeet(double len)
+        {
+            return (m_TL_data.lenmult == (int)UnitsMultiplier.UM_METERS) ? len * SARK_CDefs.METER2FEET : len;
+        }
+
+        /// <summary>
         /// The length typed so far is taken in the unit it was typed in, then shown in the new one.
         /// </summary>
         private void comboBoxLengthUnit_SelectedIndexChanged(object sender, EventArgs e)
         {
             double len;
             if (double.TryParse(textBoxLength.Text, out len))
-                m_TL_data.lenFt = (m_TL_data.lenmult == (int)UnitsMultiplier.UM_METERS) ? len * SARK_CDefs.METER2FEET : len;
+                m_TL_data.lenFt = ToFeet(len);
             m_TL_data.lenmult = comboBoxLengthUnit.SelectedIndex;
             ShowLength();
         }
@@ -271,10 +279,7 @@ namespace SARK_Plots
         {
             try
             {
-                double len = double.Parse(textBoxLength.Text);
-                if (comboBoxLengthUnit.SelectedIndex == (int)UnitsMultiplier.UM_METERS)
-                    len *= SARK_CDefs.METER2FEET;
-                m_TL_data.lenFt = len;
+                m_TL_data.lenFt = ToFeet(double.Parse(textBoxLength.Text));
                 m_TL_data.tlop = (SARK_Form.TL_Parms_Data.TL_OP)comboBoxOperation.SelectedIndex;
                 m_TL_data.zo = double.Parse(textBoxZo.Text);
                 m_TL_data.vf = double.Parse(textBoxVf.Text);
