@@ -527,8 +527,8 @@ namespace SARK_Plots
             // Markers outside the current frequency span are skipped, so a marker left over from
             // an earlier sweep is not drawn beyond the plot edges.
             if (iXMarker < chartArea.AxisX.Minimum || iXMarker > chartArea.AxisX.Maximum) return;
-            // A NaN limit means the left scale is in automatic mode. In that mode there is no
-            // fixed top or bottom to measure the marker line against, so no marker is drawn.
+            // A NaN limit means the left scale has not been drawn yet. In automatic mode the chart
+            // reports the range it last drew, so there is no top or bottom before the first paint.
             if (Double.IsNaN(chartArea.AxisY.Maximum) || Double.IsNaN(chartArea.AxisY.Minimum)) return;
 
             // Converts the marker frequency into a chart-relative position in percent of the

@@ -497,8 +497,8 @@ namespace SARK_Plots
       // Skips markers outside the full axis range or outside the zoomed view.
       if (fXMarker < area.AxisX.Minimum || fXMarker > area.AxisX.Maximum) return;
       if (fXMarker < area.AxisX.ScaleView.ViewMinimum || fXMarker > area.AxisX.ScaleView.ViewMaximum) return;
-      // Markers are only drawn when the primary Y axis has fixed limits. With auto scaling both
-      // limits are NaN and no marker appears.
+      // Markers are only drawn when the primary Y axis has limits. With auto scaling both
+      // limits are NaN until the axis has been drawn, and no marker appears before that.
       if (double.IsNaN(area.AxisY.Maximum) || double.IsNaN(area.AxisY.Minimum)) return;
 
       float xVal = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaTDR", AxisName.X, fXMarker);

@@ -28,10 +28,21 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         internal Axis() => ScaleView = new AxisScaleView(this);
 
-        /// <summary>NaN means the limit is taken from the data.</summary>
-        public double Maximum { get; set; } = double.NaN;
-        /// <summary>NaN means the limit is taken from the data.</summary>
-        public double Minimum { get; set; } = double.NaN;
+        // The limits as set; NaN means the limit is taken from the data. An automatic limit reads
+        // as the one last drawn, and as NaN before the axis has been drawn or after NaN is set.
+        private double m_maximum = double.NaN, m_minimum = double.NaN;
+        private bool m_drawn;
+
+        public double Maximum
+        {
+            get => double.IsNaN(m_maximum) && m_drawn ? FullHi : m_maximum;
+            set { m_maximum = value; m_drawn &= !double.IsNaN(value); }
+        }
+        public double Minimum
+        {
+            get => double.IsNaN(m_minimum) && m_drawn ? FullLo : m_minimum;
+            set { m_minimum = value; m_drawn &= !double.IsNaN(value); }
+        }
         public bool IsLogarithmic { get; set; }
         public double LogarithmBase { get; set; } = 10;
         /// <summary>On a polar area's X axis: the screen angle, clockwise from the top, of angle 0.</summary>
@@ -93,7 +104,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// </summary>
         internal void Resolve(List<double> data, bool fromZero)
         {
-            double lo = fromZero && double.IsNaN(Minimum) ? 0 : Minimum, hi = Maximum;
+            double lo = fromZero && double.IsNaN(m_minimum) ? 0 : m_minimum, hi = m_maximum;
             double dataLo = double.PositiveInfinity, dataHi = double.NegativeInfinity;
             foreach (double v in data)
                 if (!double.IsNaN(v) && !double.IsInfinity(v) && !(IsLog && v <= 0))
@@ -135,6 +146,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Hi = ScaleView.IsZoomed ? ScaleView.ZoomHi : FullHi;
             if (!(Hi > Lo))
                 Hi = Lo + 1;
+            m_drawn = true;
         }
 
         /// <summary>Chooses about <paramref name="count"/> labelled ticks across Lo..Hi.</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Numerics;
@@ -27,6 +28,24 @@ namespace SARK_Plots.Tests
             MouseEventArgs args = new MouseEventArgs(button, 1, px, py, 0);
             Ui.Raise(chart, "OnMouseDown", args);
             Ui.Raise(chart, "OnMouseUp", args);
+        }
+
+        /// <summary>
+        /// Paints a chart into a bitmap and returns the mean x, in pixels, of the orange marker
+        /// triangles above its plot (NaN when none is drawn).
+        /// </summary>
+        private static double MarkerX(Chart chart)
+        {
+            using (Bitmap bitmap = new Bitmap(chart.Width, chart.Height))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    Ui.Raise(chart, "OnPaint", new PaintEventArgs(g, chart.ClientRectangle));
+                Axis y = chart.ChartAreas.First().AxisY;
+                int top = (int)(y.ValueToPosition(y.Maximum) * chart.Height / 100) - 1;
+                var xs = from py in Enumerable.Range(0, Math.Max(0, top)) from px in Enumerable.Range(0, chart.Width)
+                         where bitmap.GetPixel(px, py).ToArgb() == Color.Orange.ToArgb() select px;
+                return xs.Any() ? xs.Average() : double.NaN;
+            }
         }
 
         [Fact]
@@ -88,6 +107,8 @@ namespace SARK_Plots.Tests
                 int freq = form.m_StartFreq + 50 * form.m_FreqStep;
                 Assert.Equal(new[] { freq, 0, 0, 0 }, form.Markers);
                 Ui.WaitFor(() => Ui.Text(form, "labelMarker1").StartsWith("M1:" + freq.ToString("n0") + " Hz\nRL(dB): "), "the marker label");
+                Chart chart = Ui.Find<Chart>(form, "chartScalar");
+                Assert.Equal(chart.ChartAreas.First().AxisX.ValueToPosition(freq) * chart.Width / 100, MarkerX(chart), 2.0);
 
                 Ui.WhenShown<SARK_DialogMarkers>(dlg =>
                 {
@@ -103,6 +124,15 @@ namespace SARK_Plots.Tests
                 Assert.Equal(new[] { 0, 0, 0, 0 }, form.Markers);
                 Assert.Equal(new[] { 0.0, 0, 0, 0 }, form.MarkersTDR);
                 Ui.WaitFor(() => Ui.Text(form, "labelMarker1") == "M1:", "the cleared label");
+
+                Ui.Menu(form, "toolStripMenuItemTDR").PerformClick();
+                Ui.SingleSweep(form);
+                Chart tdr = Ui.Find<Chart>(form, "chartTDR");
+                Series impulse = tdr.Series["SeriesImpulse"];
+                ClickChart(tdr, MouseButtons.Right, impulse.Points[40].XValue, impulse.Points[40].YValues[0]);
+                // Neighbouring samples are about a pixel apart, so the click may take the next one.
+                Assert.Equal(impulse.Points[40].XValue, form.MarkersTDR[0], 1.01 * impulse.Points[1].XValue);
+                Assert.Equal(tdr.ChartAreas.First().AxisX.ValueToPosition(form.MarkersTDR[0]) * tdr.Width / 100, MarkerX(tdr), 2.0);
             });
         }
 
