@@ -262,6 +262,8 @@ namespace SARK_Plots
                 m_MyParentForm.m_NumPointsParm = decimal.ToInt32(numericUpDownPoints.Value);
                 m_MyParentForm.m_cxZ0 = cxZ0;
                 m_MyParentForm.m_tdr_chart.CableVF = vf;
+                // The distance axis, zoom and cursor are brought to the new velocity factor.
+                m_MyParentForm.m_tdr_chart.SetUnits(m_MyParentForm.m_bUnitsFeet);
                 m_MyParentForm.m_IsSwrCircle = checkBoxSwrCircle.Checked;
                 m_MyParentForm.m_SwrCircleVal = swrCircleVal;
                 m_MyParentForm.m_szPresetsFile = textBoxPresetsFile.Text;

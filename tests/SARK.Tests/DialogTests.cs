@@ -46,6 +46,16 @@ namespace SARK_Plots.Tests
                 Ui.Menu(form, "toolStripMenuItemParameters").PerformClick();
                 Assert.Equal(500, form.m_NumPointsParm);
                 Assert.Equal(new Complex(75, 0), form.m_cxZ0);
+
+                // The TDR distance axis, its zoom and the cursor line follow the new Vf.
+                Ui.Menu(form, "toolStripMenuItemTDR").PerformClick();
+                Ui.SingleSweep(form);
+                Ui.Click(form, "buttonZoomIn1");
+                ChartArea tdr = Ui.Find<Chart>(form, "chartTDR").ChartAreas["ChartAreaTDR"];
+                Assert.Equal(0.2998 * 0.66 * 0.5 * 1024 * 2.1739130434782608, tdr.AxisX.Maximum, 6);
+                Assert.Equal(tdr.AxisX.Maximum / 2, tdr.AxisX.ScaleView.ViewMaximum, 6);
+                Ui.WaitFor(() => Ui.Text(form, "labelCursor").Contains("meters"), "the cursor readout");
+                Assert.Equal(double.Parse(Ui.Text(form, "labelCursor").Split(' ')[1]), tdr.CursorX.Position, 1.0);
             });
         }
 
