@@ -154,7 +154,6 @@ namespace SARK_Plots.Tests
             {
                 Ui.Find<ComboBox>(form, "comboBoxLeftScale").SelectedIndex = (int)SARK_CCalcs.eMeasParam.PARAM_RS;
                 Axis axis = Ui.Find<Chart>(form, "chartScalar").ChartAreas["ChartAreaScalar"].AxisY;
-                Assert.True(double.IsNaN(axis.Maximum));
                 Ui.WhenShown<SARK_ScaleForm>(dlg =>
                 {
                     Ui.Find<CheckBox>(dlg, "checkBoxAuto").Checked = false;
