@@ -792,7 +792,8 @@ namespace SARK_Plots
             m_sDefaultDataFolder = Path.GetDirectoryName(dlg.FileName);
             // CSV files
             if (m_SelectedTab == eSelectedTab.TAB_TDR)
-              SaveFileCSV(dlg.FileName, m_cxZ_TDR, new Complex[] { double.NaN }, 512, 0, 230000000); // TDR data have no S21
+              // TDR data have no S21
+              SaveFileCSV(dlg.FileName, m_cxZ_TDR, new Complex[] { double.NaN }, 512, 0, 230000000);
             else
               SaveFileCSV(dlg.FileName, m_cxZ, m_cxS21, m_NumPointsCurrent, m_StartFreq, m_StopFreq);
           }

@@ -199,8 +199,9 @@ namespace SARK_Plots
         }
 
         /// <summary>
-        /// Writes numPoints + 1 rows, from startFreq up to stopFreq inclusive. Both cxZ and cxS21
-        /// must hold at least numPoints + 1 entries.
+        /// Writes numPoints + 1 rows, from startFreq up to stopFreq inclusive. cxZ must hold at
+        /// least numPoints + 1 entries, and so must cxS21 unless its first value is NaN: that means
+        /// no S21 data, and no S21 columns are written (a one-value array is enough then).
         /// </summary>
         private void SaveFileCSV(string sFilename, Complex[] cxZ, Complex[] cxS21, int numPoints, int startFreq, int stopFreq)
         {

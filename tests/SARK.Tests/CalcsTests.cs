@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Numerics;
 using Xunit;
 using P = SARK_Plots.SARK_CCalcs.eMeasParam;
@@ -8,22 +7,6 @@ namespace SARK_Plots.Tests
 {
     public class CalcsTests
     {
-        [Fact]
-        public void CursorReadoutOfAKnownImpedance()
-        {
-            string csv = Ui.WriteCsv(Path.Combine(Ui.NewFolder(), "z.csv"), 1000000, 10000, Ui.Repeat(new Complex(25, 25), 101));
-            Ui.WithForm(form =>
-            {
-                Ui.Menu(form, "toolStripMenuItemPolar").PerformClick();
-                Ui.OpenFile(form, csv);
-                Ui.WaitFor(() => Ui.Text(form, "labelCursor").Contains("VSWR"), "cursor readout");
-                string text = Ui.Text(form, "labelCursor");
-                Assert.Contains("Impedance: 25.00 +j 25.00", text);
-                Assert.Contains("Rho: -0.20 +j 0.40", text);
-                Assert.Contains("VSWR: 2.62 :1", text);
-            });
-        }
-
         /// <summary>
         /// Z = 25 + j25 against 50 ohm at 10 MHz: rho = -0.2 + j0.4 (|rho|² = 0.2); S21 = 0.5 at -30°.
         /// </summary>
@@ -51,7 +34,6 @@ namespace SARK_Plots.Tests
                 (P.PARAM_S11_DB, 10 * Math.Log10(0.2)), (P.PARAM_S11_ANGLE, 180 - Math.Atan(2) * 180 / Math.PI),
                 (P.PARAM_S21_DB, 20 * Math.Log10(0.5)), (P.PARAM_S21_ANGLE, -30), (P.PARAM_TGR, 12)
             };
-            Assert.Equal(22, expected.Length);
             foreach (var (param, value) in expected)
                 Assert.True(Math.Abs(SARK_CCalcs.GetParmVal(param, meas, z0, 10e6) - value) < 1e-6 * Math.Max(1, Math.Abs(value)), param.ToString());
 

@@ -42,6 +42,8 @@ namespace SARK_Plots.Tests
             double[] impulse = null, step = null;
             Ui.WithForm(form =>
             {
+                // a scalar sweep first: its S21 must not go into the .tdr file
+                Ui.SingleSweep(form);
                 Ui.Menu(form, "toolStripMenuItemTDR").PerformClick();
                 Ui.SingleSweep(form);
                 impulse = (double[])form.m_Impulse.Clone();

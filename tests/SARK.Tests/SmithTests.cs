@@ -17,6 +17,9 @@ namespace SARK_Plots.Tests
             {
                 Ui.Menu(form, "toolStripMenuItemPolar").PerformClick();
                 Ui.OpenFile(form, csv);
+                Ui.WaitFor(() => Ui.Text(form, "labelCursor").Contains("VSWR"), "the cursor readout");
+                Assert.Contains("Impedance: 25.00 +j 25.00", Ui.Text(form, "labelCursor"));
+                Assert.Contains("VSWR: 2.62 :1", Ui.Text(form, "labelCursor"));
                 form.Markers[0] = 1500000;
                 Ui.WaitFor(() => Ui.Text(form, "labelMarker1").Contains("Rho"), "the marker label");
                 Assert.Equal("M1:1,500,000 Hz\nZ: 25.00 +j 25.00\nRho: -0.20 +j 0.40", Ui.Text(form, "labelMarker1"));

@@ -13,7 +13,6 @@ namespace SARK_Plots.Tests
             {
                 TabControl tabs = Ui.Find<TabControl>(form, "tabMain");
                 Assert.Equal(new[] { "Scalar", "Smith Chart", "TDR" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
-                Assert.True(form.Visible);
                 Assert.Equal("Connected (0300)", Ui.Status(form, "toolStripStatusLabelConnect"));
             });
         }

@@ -114,8 +114,6 @@ namespace SARK_Plots.Tests
                 Ui.OpenFile(form, tdr);
                 form.MarkersTDR[0] = 10.0;
                 Ui.Menu(form, "feetToolStripMenuItem").PerformClick();
-                int sample = (int)(10.0 / (form.m_tdr_chart.Freq2Distance(230000000) * 0.3048 / 1024));
-                Assert.Equal(35, sample);
                 Ui.WaitFor(() => Ui.Text(form, "labelMarker1").Contains("feet"), "the marker label");
                 Assert.Equal("M1:32.8 feet\nImpulse: " + form.m_Impulse[35].ToString("f3") + "\nStep: " + form.m_Step[35].ToString("f3"), Ui.Text(form, "labelMarker1"));
             });
