@@ -42,8 +42,8 @@ namespace SARK_Plots.Tests
                     Ui.Raise(chart, "OnPaint", new PaintEventArgs(g, chart.ClientRectangle));
                 Axis y = chart.ChartAreas.First().AxisY;
                 int top = (int)(y.ValueToPosition(y.Maximum) * chart.Height / 100) - 1;
-                var xs = from py in Enumerable.Range(0, Math.Max(0, top)) from px in Enumerable.Range(0, chart.Width)
-                         where bitmap.GetPixel(px, py).ToArgb() == Color.Orange.ToArgb() select px;
+                var xs = (from py in Enumerable.Range(0, Math.Max(0, top)) from px in Enumerable.Range(0, chart.Width)
+                          where bitmap.GetPixel(px, py).ToArgb() == Color.Orange.ToArgb() select px).ToList();
                 return xs.Any() ? xs.Average() : double.NaN;
             }
         }
