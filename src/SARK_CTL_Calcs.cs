@@ -91,8 +91,8 @@ namespace SARK_Plots
                     if (count >= 2)
                         totalVf += lenFt * (freq - lastFreq) /
                             (VFguess * SL);
+                    lastFreq = freq;
                 }
-                lastFreq = freq;
 
                 freq += increment;
             }
@@ -199,7 +199,7 @@ namespace SARK_Plots
                 double b = cxGam[i3].Imaginary * lenFt;
                 Complex tanhg = new Complex(Math.Cos(b) * Math.Sinh(a), Math.Sin(b) * Math.Cosh(a));
                 Complex tang = new Complex(Math.Cos(b) * Math.Cosh(a), Math.Sin(b) * Math.Sinh(a));
-                Complex K = 2.0 * Ro * cxY0[i3] * tang + (Math.Pow(Ro, 2) + cxY0[i3] * cxY0[i3] * tanhg);
+                Complex K = 2.0 * Ro * cxY0[i3] * tang + (Math.Pow(Ro, 2) + cxY0[i3] * cxY0[i3]) * tanhg;
                 s_loss[i3] = -20.0 * Math.Log10(Complex.Abs(2.0 * Ro * cxY0[i3] / K));
                 i3++;
                 freq += freqInc;
@@ -212,7 +212,7 @@ namespace SARK_Plots
             double[] loss_100 = new double[iDataPoints];
             for (int i = 0; i < iDataPoints; i++)
             {
-                loss_100[i] = alpha[i] / (lenFt * 100.0);
+                loss_100[i] = alpha[i] * 100.0 / lenFt;
             }
 
             //
@@ -289,7 +289,7 @@ namespace SARK_Plots
 
                 Complex z1 = Complex.Sqrt(
                     new Complex(r_dc * r_dc, 0.0) +
-                    new Complex(r_hf, r_hf) * 2);
+                    new Complex(r_hf, r_hf) * new Complex(r_hf, r_hf));
                 Complex z2 = z1 + new Complex(0.0, w * L_hf);
                 Complex y2 = new Complex(g_hf, w * C_hf);
 
@@ -327,7 +327,7 @@ namespace SARK_Plots
 
             int n = starParms.Length; // number of fit parameters
 
-            double[,] simplex = new double[n, n]; // initial simplex
+            double[,] simplex = new double[n + 1, n + 1]; // initial simplex
             double[] maxVert = new double[n]; // second worst vertex
             double[] avgVert = new double[n]; // centroid vertex
             double[] Rvert = new double[n]; // reflected vertex
@@ -367,6 +367,7 @@ namespace SARK_Plots
                     }
                     else
                         simplex[j + 1, k + 1] = starParms[k];
+                    Rvert[k] = simplex[j + 1, k + 1];
                 }
 
                 // place fit function results in first column of simplex
@@ -380,7 +381,7 @@ namespace SARK_Plots
                 simplex = BubSortRows(simplex);
 
                 // test for convergence
-                if (Math.Abs(simplex[0, 0] - simplex[n + 1, 0]) < tol)
+                if (Math.Abs(simplex[0, 0] - simplex[n, 0]) < tol)
                 {
                     break;
                 }
@@ -403,7 +404,7 @@ namespace SARK_Plots
                 double simplexFAMax = simplex[n, 0];
                 for (int i = 0; i < n; i++)
                 {
-                    Cvert[i] = simplex[n, i];
+                    Cvert[i] = simplex[n, i + 1];
                 }
 
                 // find the centroid of the simplex vertices
@@ -510,7 +511,7 @@ namespace SARK_Plots
                         for (int j = 0; j < n; j++)
                         {
                             simplex[i, j + 1] =
-                                simplex[0, j + 1] + sigma * (simplex[i, j + 1] - simplex[0, 1]);
+                                simplex[0, j + 1] + sigma * (simplex[i, j + 1] - simplex[0, j + 1]);
                             Svert[j] = simplex[i, j + 1];
                         }
                         simplex[i, 0] = CalcSSE(Svert, startFreq, stopFreq, iDataPoints, loss100, zohf, vfhf);
@@ -521,9 +522,9 @@ namespace SARK_Plots
                 {
                     for (int i = 0; i < n; i++)
                     {
-                        simplex[n + 1, i + 1] = Xvert[i];
+                        simplex[n, i + 1] = Xvert[i];
                     }
-                    simplex[n + 1, 0] = fitFuncMin;
+                    simplex[n, 0] = fitFuncMin;
                 }
             }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Numerics;
+using System.Reflection;
 using Xunit;
 using P = SARK_Plots.SARK_CCalcs.eMeasParam;
 
@@ -41,6 +42,42 @@ namespace SARK_Plots.Tests
             meas.cxZ = double.NaN;
             for (P param = P.PARAM_RS; param <= P.PARAM_NONE; param++)
                 Assert.True(double.IsNaN(SARK_CCalcs.GetParmVal(param, meas, z0, 10e6)), param.ToString());
+        }
+
+        /// <summary>
+        /// A shorted 10 ft line of Vf 0.66, 1 to 1001 MHz: its reflection crosses 0 or 180 degrees
+        /// every quarter wave. The loss fit finds back the loss of a known RG-58-like line, and
+        /// CalcDontKnow runs its whole fit on open/short data of that line.
+        /// </summary>
+        [Fact]
+        public void TransmissionLineEstimates()
+        {
+            double lenFt = 10, vf = 0.66;
+            Complex z0 = new Complex(50, 0);
+            Complex[] sc = new Complex[1000], oc = new Complex[1000];
+            for (int i = 0; i < sc.Length; i++)
+            {
+                Complex gl = new Complex(0.001, 2 * Math.PI * (1 + i) / (SARK_CTL_Calcs.SL * vf) * lenFt);
+                sc[i] = z0 * Complex.Tanh(gl);
+                oc[i] = z0 / Complex.Tanh(gl);
+            }
+            Assert.InRange(SARK_CTL_Calcs.EstimateVF(lenFt, sc, z0, 1, 1001), 0.65, 0.67);
+
+            double[] parms = { 0.1, 0.4, 0.005 }, loss100 = new double[200];
+            for (int i = 0; i < loss100.Length; i++)
+                loss100[i] = Loss100(1 + i, parms);
+            MethodInfo fit = typeof(SARK_CTL_Calcs).GetMethod("NelderMead", BindingFlags.Static | BindingFlags.NonPublic);
+            double[] found = (double[])fit.Invoke(null, new object[] { new[] { 0.0, loss100[199] / Math.Sqrt(201), 0.0 }, 1, 201, 200, loss100, 50.0, vf });
+            for (int i = 0; i < loss100.Length; i += 20)
+                Assert.InRange(Loss100(1 + i, found) / loss100[i], 0.99, 1.01);
+
+            SARK_CTL_Calcs.CalcDontKnow(lenFt, sc, oc, z0, vf, 1, 1001);
+        }
+
+        private static double Loss100(double freq, double[] k)
+        {
+            SARK_CTL_Calcs.GetTLParms(freq, 100, 50, 0.66, k[1], k[2], k[0], out Complex zo, out double vf, out double loss);
+            return loss;
         }
     }
 }
