@@ -130,6 +130,7 @@ namespace SARK_Plots
                 status = SARK110_Version(out ver);
                 if (status < 0)
                 {
+                    Disconnect();
                     return (false);
                 }
                 // The version is stored only after a non-negative status. A failed read keeps the
@@ -143,6 +144,7 @@ namespace SARK_Plots
                 // Only version-read exceptions are shown to the user; connect exceptions are
                 // silent.
                 MessageBox.Show(errVersion.Message);
+                Disconnect();
                 return (false);
             }
             return (true);
