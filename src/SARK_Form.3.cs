@@ -51,8 +51,9 @@ namespace SARK_Plots
             m_sAppDataFolder = Environment.GetEnvironmentVariable("APPDATA") + @"\SARK";
             // APPDATA may already end in a backslash. Collapsing doubled separators keeps the path
             // well formed, for example "C:\Users\x\AppData\Roaming\\SARK" becomes
-            // "...\Roaming\SARK".
-            m_sAppDataFolder = m_sAppDataFolder.Replace(@"\\", @"\");
+            // "...\Roaming\SARK". The first character is left out, so that a share path
+            // ("\\server\share") keeps its leading double backslash.
+            m_sAppDataFolder = m_sAppDataFolder.Substring(0, 1) + m_sAppDataFolder.Substring(1).Replace(@"\\", @"\");
             try
             {
                 // CreateDirectory does nothing if the folder already exists, so this is safe to
@@ -87,7 +88,7 @@ namespace SARK_Plots
             {
                 m_sDefaultDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\SARK";
                 // Same separator cleanup as for the application data folder.
-                m_sDefaultDataFolder = m_sDefaultDataFolder.Replace(@"\\", @"\");
+                m_sDefaultDataFolder = m_sDefaultDataFolder.Substring(0, 1) + m_sDefaultDataFolder.Substring(1).Replace(@"\\", @"\");
                 try
                 {
                     // As above, this is a no-op when the folder exists.

@@ -915,9 +915,9 @@ namespace SARK_Plots
             int nStopFreq = decimal.ToInt32(numericUpDownStopFreq.Value);
             if (nStopFreq == m_StopFreq)
                 return;
-            // The upper limit here is a fixed 230000000 Hz rather than m_MaxFrequency. The stop
-            // frequency must also stay at least 1000 Hz above the start.
-            if ((nStopFreq > 230000000) || (m_StartFreq + 1000 > nStopFreq))
+            // The stop frequency must stay within the device's range and at least 1000 Hz above
+            // the start.
+            if ((nStopFreq > m_MaxFrequency) || (m_StartFreq + 1000 > nStopFreq))
             {
                 numericUpDownStopFreq.Value = m_StopFreq;
                 SystemSounds.Beep.Play();

@@ -214,11 +214,10 @@ namespace SARK_Plots
                 {
                     return;
                 }
-                // Running is briefly set false and then restored, giving the acquisition loop
-                // about 50 ms to pause before the buffers are overwritten with NaN.
+                // Running is set false while the buffers are overwritten with NaN, giving the
+                // acquisition loop about 50 ms to pause first, and restored afterwards.
                 m_bIsRunning = false;
                 Thread.Sleep(50);
-                m_bIsRunning = isRun;
 
                 // NaN marks a slot as having no data; the marker and min/max readouts skip NaN
                 // values.
@@ -228,6 +227,7 @@ namespace SARK_Plots
                     m_Step[i] = Double.NaN;
                     m_Impulse[i] = Double.NaN;
                 }
+                m_bIsRunning = isRun;
 
                 m_tdr_chart.Reset();
             }
@@ -240,7 +240,6 @@ namespace SARK_Plots
                 }
                 m_bIsRunning = false;
                 Thread.Sleep(50);
-                m_bIsRunning = isRun;
 
                 // The bound is inclusive, so 10001 entries are cleared; the arrays must hold at
                 // least that many.
@@ -249,6 +248,7 @@ namespace SARK_Plots
                     m_cxZ[i] = Double.NaN;
                     m_cxS21[i] = Double.NaN;
                 }
+                m_bIsRunning = isRun;
 
                 m_polar_chart.Reset();
                 m_scalar_chart.Reset();
@@ -849,8 +849,9 @@ namespace SARK_Plots
             // offset, a 0.5 m step and a 10 m marker give slot 20.
             iNumStep = (int)((markerDistance - m_tdr_chart.Freq2Distance(0)) / DistStep);
 
-            // NaN means the slot has no TDR data yet, so only the distance is shown.
-            if (double.IsNaN(m_Impulse[iNumStep]))
+            // Outside the TDR span, or NaN (the slot has no TDR data yet), only the distance is
+            // shown.
+            if (iNumStep < 0 || iNumStep >= m_Impulse.Length || double.IsNaN(m_Impulse[iNumStep]))
             {
                 return;
             }

@@ -55,8 +55,8 @@ namespace SARK_Plots
           {
             // step distance per point
             var fStepSize = (m_tdr_chart.Freq2Distance(230000000) - m_tdr_chart.Freq2Distance(0))/1024d;
-            // The step is scaled from meters to feet using the feet-per-meter factor. The offset
-            // from Freq2Distance(0) is not scaled.
+            // In feet the step is scaled back to meters, in which markers are stored. The offset
+            // Freq2Distance(0) is zero in either unit.
             if (m_bUnitsFeet)
               fStepSize *= 0.304799999536704;
             // A TDR marker stores a distance; 0 means the slot is free, so a marker placed exactly
@@ -236,14 +236,15 @@ namespace SARK_Plots
 
     private void toolStripMenuItemClearMarker_Click(object sender, EventArgs e)
     {
-      // Clears both the scalar/polar markers and the TDR markers, but only the scalar chart is
-      // redrawn here.
+      // Clears both the scalar/polar markers and the TDR markers, and redraws every chart.
       for (var i = 0; i < 4; i++)
       {
         m_iMarkers[i] = 0;
         m_fMarkersTDR[i] = 0;
       }
       m_scalar_chart.Refresh();
+      m_polar_chart.Refresh();
+      m_tdr_chart.Refresh();
     }
 
 
@@ -736,6 +737,7 @@ namespace SARK_Plots
         }
         ev.Graphics.DrawString(sTmp, printFont, Brushes.Black, iPosX, yPos);
       }
+      printFont.Dispose();
     }
 
     private void printSetupToolStripMenuItem_Click(object sender, EventArgs e)

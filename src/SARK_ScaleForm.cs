@@ -331,6 +331,7 @@ namespace SARK_Plots
                 {
                     // we can log scale only if both max & min are positive
                     checkBoxYLog.Enabled = false;
+                    m_YAxisScale[item].m_isLog = false;
                 }
                 m_YAxisScale[item].m_fMax = max;
                 UpdateYInitVals();

@@ -172,6 +172,17 @@ namespace SARK_Plots.Tests
                 });
                 Ui.Menu(form, "toolStripMenuItemScales").PerformClick();
                 Assert.Equal(90, axis.Maximum);
+
+                // A maximum of zero or below takes the log scale off.
+                Ui.WhenShown<SARK_ScaleForm>(dlg =>
+                {
+                    Ui.Type(dlg, "textBoxYMin", "1");
+                    Ui.Find<CheckBox>(dlg, "checkBoxYLog").Checked = true;
+                    Ui.Type(dlg, "textBoxYMax", "-5");
+                    Ui.Click(dlg, "buttonOk");
+                });
+                Ui.Menu(form, "toolStripMenuItemScales").PerformClick();
+                Assert.False(axis.IsLogarithmic);
             });
         }
     }

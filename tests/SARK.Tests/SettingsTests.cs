@@ -48,6 +48,10 @@ namespace SARK_Plots.Tests
                 Ui.Menu(form, "toolStripMenuItemSave").PerformClick();
                 Assert.Contains("<StopFreq>230000000</StopFreq>", File.ReadAllText(file));
             }, appData);
+
+            // A share path (\\server\share) keeps its leading double backslash.
+            string share = @"\\" + appData.Substring(1).Replace('/', '\\');
+            Ui.WithForm(form => Assert.Equal(share + @"\SARK", Ui.Field<string>(form, "m_sAppDataFolder")), share);
         }
 
         [Fact]

@@ -113,9 +113,12 @@ namespace SARK_Plots.Tests
                 Ui.Menu(form, "toolStripMenuItemTDR").PerformClick();
                 Ui.OpenFile(form, tdr);
                 form.MarkersTDR[0] = 10.0;
+                // beyond the TDR span: only the distance is shown
+                form.MarkersTDR[1] = 500.0;
                 Ui.Menu(form, "feetToolStripMenuItem").PerformClick();
                 Ui.WaitFor(() => Ui.Text(form, "labelMarker1").Contains("feet"), "the marker label");
                 Assert.Equal("M1:32.8 feet\nImpulse: " + form.m_Impulse[35].ToString("f3") + "\nStep: " + form.m_Step[35].ToString("f3"), Ui.Text(form, "labelMarker1"));
+                Assert.Equal("M2:1640.4 feet\n", Ui.Text(form, "labelMarker2"));
             });
         }
 
