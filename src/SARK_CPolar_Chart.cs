@@ -249,11 +249,16 @@ namespace SARK_Plots
             MarkerPathPoints[1].X = markerPoint.X + radius; MarkerPathPoints[1].Y = markerPoint.Y - radius - 2;
             MarkerPathPoints[2].X = markerPoint.X; MarkerPathPoints[2].Y = markerPoint.Y + 1;
             Pen p = new Pen(Color.FromArgb(26, 59, 105), 1);
-            graph.FillPolygon(new SolidBrush(Color.Orange), MarkerPathPoints);
+            graph.FillPolygon(Brushes.Orange, MarkerPathPoints);
             graph.DrawPolygon(p, MarkerPathPoints);
-            graph.DrawString(iMarker.ToString(), new Font("Arial", 8, FontStyle.Bold),
-                          new SolidBrush(Color.FromArgb(26, 59, 105)),
-                          new Rectangle(new Point((int)markerPoint.X - 4, (int)markerPoint.Y - 20), new Size(20, 20)));
+            p.Dispose();
+            using (Font font = new Font("Arial", 8, FontStyle.Bold))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(26, 59, 105)))
+            {
+                graph.DrawString(iMarker.ToString(), font,
+                              brush,
+                              new Rectangle(new Point((int)markerPoint.X - 4, (int)markerPoint.Y - 20), new Size(20, 20)));
+            }
         }
 
         // Draw Cursor on Chart 
@@ -323,11 +328,16 @@ namespace SARK_Plots
             CursorPathPoints[2].X = cursorPoint.X;
             CursorPathPoints[2].Y = cursorPoint.Y + 1;
             Pen p = new Pen(Color.FromArgb(26, 59, 105), 1);
-            graph.FillPolygon(new SolidBrush(Color.Yellow), CursorPathPoints);
+            graph.FillPolygon(Brushes.Yellow, CursorPathPoints);
             graph.DrawPolygon(p, CursorPathPoints);
-            graph.DrawString("C", new Font("Arial", 8, FontStyle.Bold),
-                          new SolidBrush(Color.FromArgb(26, 59, 105)),
-                          new Rectangle(new Point((int)cursorPoint.X - 4, (int)cursorPoint.Y - 20), new Size(20, 20)));
+            p.Dispose();
+            using (Font font = new Font("Arial", 8, FontStyle.Bold))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(26, 59, 105)))
+            {
+                graph.DrawString("C", font,
+                              brush,
+                              new Rectangle(new Point((int)cursorPoint.X - 4, (int)cursorPoint.Y - 20), new Size(20, 20)));
+            }
         }
 
         private void DrawSWRCircle(Graphics graph, ChartPaintEventArgs e)
@@ -368,6 +378,7 @@ namespace SARK_Plots
 
             Pen p = new Pen(Color.Red, 1);
             graph.DrawEllipse(p, vcenter.X - circleradius.X, vcenter.Y - circleradius.Y, circleradius.X * 2, circleradius.Y * 2);
+            p.Dispose();
         }
 
         // Draw Special things inside Chart
@@ -443,7 +454,7 @@ namespace SARK_Plots
                         radiusr = 0.2f; radiusy = 158;
                         break;
                     case 6: default:
-                        radiusr = 0.1f; radiusy = 160;
+                        radiusr = 0.1f; radiusy = 168.6f;
                         break;
                 }
 
@@ -485,7 +496,7 @@ namespace SARK_Plots
                         radiusr = 0.2f; radiusy = -158;
                         break;
                     case 6: default:
-                        radiusr = 0.1f; radiusy = -160;
+                        radiusr = 0.1f; radiusy = -168.6f;
                         break;
                 }
 
@@ -509,7 +520,7 @@ namespace SARK_Plots
             endline.X = hcenterX + realradiusX;
             endline.Y = vcenterY;
             endline = e.ChartGraphics.GetAbsolutePoint(endline);
-            graph.DrawLine(new Pen(Color.LightGray, 1), startline, endline);
+            graph.DrawLine(Pens.LightGray, startline, endline);
 
             // Draw legends
             DrawLegends(graph, e, "0", hcenterX - realradiusX - 1, vcenterY, Color.Black);
@@ -555,9 +566,13 @@ namespace SARK_Plots
             legendpoint.Y = y;
             legendpoint = e.ChartGraphics.GetAbsolutePoint(legendpoint);
 
-            graph.DrawString(text, new Font("Arial", 9, FontStyle.Regular),
-                              new SolidBrush(color),
-                              new Rectangle(new Point((int)legendpoint.X - 4, (int)legendpoint.Y + 2), new Size(40, 20)));
+            using (Font font = new Font("Arial", 9, FontStyle.Regular))
+            using (SolidBrush brush = new SolidBrush(color))
+            {
+                graph.DrawString(text, font,
+                                  brush,
+                                  new Rectangle(new Point((int)legendpoint.X - 4, (int)legendpoint.Y + 2), new Size(40, 20)));
+            }
         }
 
         /// <summary>
@@ -579,6 +594,7 @@ namespace SARK_Plots
 
             Pen p = new Pen(color, 1);
             graph.DrawEllipse(p, center.X - circleradius.X, center.Y - circleradius.Y, circleradius.X * 2, circleradius.Y * 2);
+            p.Dispose();
         }
 
         /// <summary>
@@ -599,6 +615,7 @@ namespace SARK_Plots
 
             Pen p = new Pen(color, 1);
             graph.DrawArc(p, p1.X, p1.Y, p2.X, p2.Y, startAngle, sweepAngle);
+            p.Dispose();
         }
 
 

@@ -567,8 +567,9 @@ namespace SARK_Plots
             trianglePoints[1] = e.ChartGraphics.GetAbsolutePoint(trianglePoints[1]);
             trianglePoints[2] = e.ChartGraphics.GetAbsolutePoint(trianglePoints[2]);
             Pen trianglePen = new Pen(Color.FromArgb(26, 59, 105), 1);
-            graph.FillPolygon(new SolidBrush(Color.Orange), trianglePoints);
+            graph.FillPolygon(Brushes.Orange, trianglePoints);
             graph.DrawPolygon(trianglePen, trianglePoints);
+            trianglePen.Dispose();
 
             // vertical line from triangle to x-axis
             PointF lineTop = new PointF();
@@ -578,6 +579,7 @@ namespace SARK_Plots
             Pen linePen = new Pen(Color.Gray, 1);
             linePen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dot;
             graph.DrawLine(linePen, trianglePoints[2], lineTop);
+            linePen.Dispose();
 
             // text
             PointF referencePoint = new PointF();
@@ -587,8 +589,12 @@ namespace SARK_Plots
             // The label is drawn about 6 units above the top position, inside a fixed 25 by 20
             // pixel box next to the triangle.
             Point textLocation = new Point((int)referencePoint.X, (int)referencePoint.Y);
-            graph.DrawString("M" + iMarker, new Font("Arial", 8), new SolidBrush(Color.FromArgb(26, 59, 105)),
-                              new Rectangle(textLocation, new Size(25, 20)));
+            using (Font font = new Font("Arial", 8))
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(26, 59, 105)))
+            {
+                graph.DrawString("M" + iMarker, font, brush,
+                                  new Rectangle(textLocation, new Size(25, 20)));
+            }
         }
 
         /// <summary>
@@ -650,8 +656,9 @@ namespace SARK_Plots
                                 trianglePoints2[2] = e.ChartGraphics.GetAbsolutePoint(trianglePoints2[2]);
 
                                 Pen trianglePen2 = new Pen(Color.FromArgb(26, 59, 105), 1);
-                                graph.FillPolygon(new SolidBrush(Color.Blue), trianglePoints2);
+                                graph.FillPolygon(Brushes.Blue, trianglePoints2);
                                 graph.DrawPolygon(trianglePen2, trianglePoints2);
+                                trianglePen2.Dispose();
                             }
                         }
 
@@ -682,8 +689,9 @@ namespace SARK_Plots
                                 trianglePoints[2] = e.ChartGraphics.GetAbsolutePoint(trianglePoints[2]);
 
                                 Pen trianglePen = new Pen(Color.FromArgb(26, 59, 105), 1);
-                                graph.FillPolygon(new SolidBrush(Color.Blue), trianglePoints);
+                                graph.FillPolygon(Brushes.Blue, trianglePoints);
                                 graph.DrawPolygon(trianglePen, trianglePoints);
+                                trianglePen.Dispose();
                             }
                         }
                     }
@@ -717,8 +725,9 @@ namespace SARK_Plots
                                 trianglePoints2[2] = e.ChartGraphics.GetAbsolutePoint(trianglePoints2[2]);
 
                                 Pen trianglePen2 = new Pen(Color.FromArgb(26, 59, 105), 1);
-                                graph.FillPolygon(new SolidBrush(Color.OrangeRed), trianglePoints2);
+                                graph.FillPolygon(Brushes.OrangeRed, trianglePoints2);
                                 graph.DrawPolygon(trianglePen2, trianglePoints2);
+                                trianglePen2.Dispose();
                             }
                         }
 
@@ -746,8 +755,9 @@ namespace SARK_Plots
                                 trianglePoints[2] = e.ChartGraphics.GetAbsolutePoint(trianglePoints[2]);
 
                                 Pen trianglePen = new Pen(Color.FromArgb(26, 59, 105), 1);
-                                graph.FillPolygon(new SolidBrush(Color.OrangeRed), trianglePoints);
+                                graph.FillPolygon(Brushes.OrangeRed, trianglePoints);
                                 graph.DrawPolygon(trianglePen, trianglePoints);
+                                trianglePen.Dispose();
                             }
                         }
                     }

@@ -535,8 +535,9 @@ namespace SARK_Plots
       points[2] = e.ChartGraphics.GetAbsolutePoint(points[2]);
 
       Pen borderPen = new Pen(Color.FromArgb(0x1A, 0x3B, 0x69), 1);
-      graph.FillPolygon(new SolidBrush(Color.Orange), points);
+      graph.FillPolygon(Brushes.Orange, points);
       graph.DrawPolygon(borderPen, points);
+      borderPen.Dispose();
 
       PointF LinePoint = new PointF();
 
@@ -548,6 +549,7 @@ namespace SARK_Plots
       Pen dotPen = new Pen(Color.Gray, 1);
       dotPen.DashStyle = DashStyle.Dot;
       graph.DrawLine(dotPen, points[2], LinePoint);
+      dotPen.Dispose();
 
       PointF TextPoint = new PointF();
 
@@ -561,7 +563,11 @@ namespace SARK_Plots
       TopLeft.X = (int)TextPoint.X;
       TopLeft.Y = (int)TextPoint.Y;
 
-      graph.DrawString("M" + iMarker, new Font("Arial", 8), new SolidBrush(Color.FromArgb(0x1A, 0x3B, 0x69)), new Rectangle(TopLeft, new Size(25, 20)));
+      using (Font font = new Font("Arial", 8))
+      using (SolidBrush brush = new SolidBrush(Color.FromArgb(0x1A, 0x3B, 0x69)))
+      {
+        graph.DrawString("M" + iMarker, font, brush, new Rectangle(TopLeft, new Size(25, 20)));
+      }
     }
 
     /// <summary>
@@ -619,8 +625,9 @@ namespace SARK_Plots
                   points[2] = e.ChartGraphics.GetAbsolutePoint(points[2]);
 
                   Pen borderPen = new Pen(Color.FromArgb(0x1A, 0x3B, 0x69), 1);
-                  graph.FillPolygon(new SolidBrush(Color.Blue), points);
+                  graph.FillPolygon(Brushes.Blue, points);
                   graph.DrawPolygon(borderPen, points);
+                  borderPen.Dispose();
                 }
               }
             }
@@ -656,8 +663,9 @@ namespace SARK_Plots
                   points[2] = e.ChartGraphics.GetAbsolutePoint(points[2]);
 
                   Pen borderPen = new Pen(Color.FromArgb(0x1A, 0x3B, 0x69), 1);
-                  graph.FillPolygon(new SolidBrush(Color.Blue), points);
+                  graph.FillPolygon(Brushes.Blue, points);
                   graph.DrawPolygon(borderPen, points);
+                  borderPen.Dispose();
                 }
               }
             }
@@ -691,8 +699,9 @@ namespace SARK_Plots
                   points[2] = e.ChartGraphics.GetAbsolutePoint(points[2]);
 
                   Pen borderPen = new Pen(Color.FromArgb(0x1A, 0x3B, 0x69), 1);
-                  graph.FillPolygon(new SolidBrush(Color.OrangeRed), points);
+                  graph.FillPolygon(Brushes.OrangeRed, points);
                   graph.DrawPolygon(borderPen, points);
+                  borderPen.Dispose();
                 }
               }
             }
@@ -726,8 +735,9 @@ namespace SARK_Plots
                   points[2] = e.ChartGraphics.GetAbsolutePoint(points[2]);
 
                   Pen borderPen = new Pen(Color.FromArgb(0x1A, 0x3B, 0x69), 1);
-                  graph.FillPolygon(new SolidBrush(Color.OrangeRed), points);
+                  graph.FillPolygon(Brushes.OrangeRed, points);
                   graph.DrawPolygon(borderPen, points);
+                  borderPen.Dispose();
                 }
               }
             }
