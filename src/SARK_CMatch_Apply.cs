@@ -148,16 +148,16 @@ namespace SARK_Plots
 
         public static Complex HP_Pi(Complex zLoad, double freq, double c, double ls, double ll)
         {
-            Complex ZSerial = new Complex(0, 2 * Math.PI * freq * ls * 1E-9);
-            Complex ZLoad = new Complex(0, 2 * Math.PI * freq * ll * 1E-9);
+            Complex zls = new Complex(0, 2 * Math.PI * freq * ls * 1E-9);
+            Complex zll = new Complex(0, 2 * Math.PI * freq * ll * 1E-9);
             Complex Zc = new Complex(0, -1 / (2 * Math.PI * freq * c * 1E-12));
 
             // The shunt inductor ll is across the load and the capacitor is in series after it.
             // The other shunt inductor ls is added in the next step.
-            Complex Zx = 1/ ((1 / ZLoad + 1 / zLoad)) + Zc;
+            Complex Zx = 1/ ((1 / zll + 1 / zLoad)) + Zc;
 
             // The second shunt inductor ls is on the analyser side of the Pi.
-            Complex z = 1 / (1 / ZSerial + 1 / Zx);
+            Complex z = 1 / (1 / zls + 1 / Zx);
 
             return z;
         }
@@ -165,27 +165,27 @@ namespace SARK_Plots
         public static Complex LP_Pi(Complex zLoad, double freq, double l, double cs, double cl)
         {
             Complex ZSerial = new Complex(0, 2 * Math.PI * freq * l * 1E-9);
-            Complex Zc = new Complex(0, -1 / (2 * Math.PI * freq * cs * 1E-12));
-            Complex Zc1 = new Complex(0, -1 / (2 * Math.PI * freq * cl * 1E-12));
+            Complex zcs = new Complex(0, -1 / (2 * Math.PI * freq * cs * 1E-12));
+            Complex zcl = new Complex(0, -1 / (2 * Math.PI * freq * cl * 1E-12));
 
             // The load-side capacitor cl is in parallel with the load and the inductor is in
             // series with it. The capacitor cs closes the Pi on the analyser side.
-            Complex Zx = 1 / ((1 / Zc1 + 1 / zLoad)) + ZSerial;
+            Complex Zx = 1 / ((1 / zcl + 1 / zLoad)) + ZSerial;
 
-            Complex z = 1 / (1 / Zc + 1 / Zx);
+            Complex z = 1 / (1 / zcs + 1 / Zx);
 
             return z;
         }
 
         public static Complex LP_T(Complex zLoad, double freq, double c, double ls, double ll)
         {
-            Complex ZCenter = new Complex(0, 2 * Math.PI * freq * ls * 1E-9);
-            Complex ZLoad = new Complex(0, 2 * Math.PI * freq * ll * 1E-9);
+            Complex zls = new Complex(0, 2 * Math.PI * freq * ls * 1E-9);
+            Complex zll = new Complex(0, 2 * Math.PI * freq * ll * 1E-9);
             Complex Zc = new Complex(0, -1 / (2 * Math.PI * freq * c * 1E-12));
 
             // The load-side inductor ll is in series with the load, c is the shunt leg, and ls is
             // the series arm toward the analyser; the result is returned as is.
-            Complex Zx = 1 / ((1 / Zc + 1 / (zLoad + ZLoad))) + ZCenter;
+            Complex Zx = 1 / ((1 / Zc + 1 / (zLoad + zll))) + zls;
 
             return Zx;           
         }
