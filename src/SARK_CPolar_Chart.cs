@@ -184,8 +184,6 @@ namespace SARK_Plots
         // --------------------------------------------------------
         private void DrawMarker(Graphics graph, ChartPaintEventArgs e, int iMarker, int iXMarker)
         {
-            ChartArea area = (ChartArea)e.ChartElement;
-
             // A marker frequency of 0 means the marker is off. Any other value outside the sweep
             // is also skipped.
             if (iXMarker == 0)
@@ -265,8 +263,6 @@ namespace SARK_Plots
         // --------------------------------------------------------
         private void DrawCursor(Graphics graph, ChartPaintEventArgs e)
         {
-            ChartArea area = (ChartArea)e.ChartElement;
-
             if (m_bCursorEnabled == false)
             {
                 return;
@@ -274,15 +270,15 @@ namespace SARK_Plots
             // The cursor is held as a point index. It is turned into a frequency only so it can
             // share the range check with the markers. The index computed below comes back equal to
             // the cursor position whenever the step is non-zero.
-            int iXMarker = m_iCursorPos * m_MyParentForm.m_FreqStep + m_MyParentForm.m_StartFreq;
-            if (iXMarker < m_MyParentForm.m_StartFreq ||
-                iXMarker > m_MyParentForm.m_StopFreq)
+            int iXCursor = m_iCursorPos * m_MyParentForm.m_FreqStep + m_MyParentForm.m_StartFreq;
+            if (iXCursor < m_MyParentForm.m_StartFreq ||
+                iXCursor > m_MyParentForm.m_StopFreq)
             {
                 return; // cursor not in range
             }
 
             // Calculate index of point to display
-            int index = (iXMarker - m_MyParentForm.m_StartFreq) / m_MyParentForm.m_FreqStep;
+            int index = (iXCursor - m_MyParentForm.m_StartFreq) / m_MyParentForm.m_FreqStep;
             Complex cxZ = m_MyParentForm.GetMeasPoint(index).cxZ;
             if (double.IsNaN(cxZ.Real))
             {
@@ -291,8 +287,8 @@ namespace SARK_Plots
 
 
             // Calc. Points
-            double dVal = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_MAG, m_MyParentForm.GetMeasPoint(index), m_MyParentForm.m_cxZ0, iXMarker);
-            double dPhase = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_ANGLE, m_MyParentForm.GetMeasPoint(index), m_MyParentForm.m_cxZ0, iXMarker);
+            double dVal = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_MAG, m_MyParentForm.GetMeasPoint(index), m_MyParentForm.m_cxZ0, iXCursor);
+            double dPhase = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_ANGLE, m_MyParentForm.GetMeasPoint(index), m_MyParentForm.m_cxZ0, iXCursor);
 
             double dPhaseRad = (dPhase + 90.0) * (Math.PI / 180);
 
@@ -320,7 +316,6 @@ namespace SARK_Plots
             // from the orange numbered markers.
             float radius = 5; // radius of the arrow
             PointF[] CursorPathPoints = new PointF[3];
-            CursorPathPoints = new PointF[3];
             CursorPathPoints[0].X = cursorPoint.X - radius;
             CursorPathPoints[0].Y = cursorPoint.Y - radius - 2;
             CursorPathPoints[1].X = cursorPoint.X + radius;
@@ -342,8 +337,6 @@ namespace SARK_Plots
 
         private void DrawSWRCircle(Graphics graph, ChartPaintEventArgs e)
         {
-            ChartArea area = (ChartArea)e.ChartElement;
-
             if (m_MyParentForm.m_IsSwrCircle == false) return;
 
             // Reflection-coefficient radius for the chosen SWR, |rho| = (SWR - 1) / (SWR + 1), as
@@ -363,12 +356,9 @@ namespace SARK_Plots
             float multy = (float)((realradiusY) / 1.0);
             float multx = (float)((realradiusX) / 1.0);
 
-            float y = vcenterY;
-            float x = hcenterX;
-
             PointF vcenter = new PointF();
-            vcenter.X = x;
-            vcenter.Y = y;
+            vcenter.X = hcenterX;
+            vcenter.Y = vcenterY;
             vcenter = e.ChartGraphics.GetAbsolutePoint(vcenter);
 
             PointF circleradius = new PointF();
@@ -404,10 +394,8 @@ namespace SARK_Plots
 
         private void DrawSmithChart(Graphics graph, ChartPaintEventArgs e)
         {
-            ChartArea area = (ChartArea)e.ChartElement;
-
             float radiusr;
-            float radiusy;
+            float sweepAngle;
 
             // Convert yValue and xValue to Graph Coords
             float vcenterY = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaPolar", AxisName.Y, 0);
@@ -436,25 +424,25 @@ namespace SARK_Plots
                 switch (i)
                 {
                     case 0:
-                        radiusr = 10; radiusy = 11.4f;
+                        radiusr = 10; sweepAngle = 11.4f;
                         break;
                     case 1:
-                        radiusr = 5; radiusy = 22.5f;
+                        radiusr = 5; sweepAngle = 22.5f;
                         break;
                     case 2:
-                        radiusr = 2; radiusy = 53;
+                        radiusr = 2; sweepAngle = 53;
                         break;
                     case 3:
-                        radiusr = 1; radiusy = 90;
+                        radiusr = 1; sweepAngle = 90;
                         break;
                     case 4:
-                        radiusr = 0.5f; radiusy = 127;
+                        radiusr = 0.5f; sweepAngle = 127;
                         break;
                     case 5:
-                        radiusr = 0.2f; radiusy = 158;
+                        radiusr = 0.2f; sweepAngle = 158;
                         break;
                     case 6: default:
-                        radiusr = 0.1f; radiusy = 168.6f;
+                        radiusr = 0.1f; sweepAngle = 168.6f;
                         break;
                 }
 
@@ -471,32 +459,32 @@ namespace SARK_Plots
                 // are fixed per radius, so changing a radius needs a matching sweep.
                 float arcx = hcenterX + (2 * realradiusX) - (width / 2) - realradiusX;
                 float arcy = vcenterY + ((2 * realradiusY / 2) - height) - realradiusY;
-                DrawSmithChartArc(graph, e, arcx, arcy, width, height, Color.LightGray, 90, radiusy);
+                DrawSmithChartArc(graph, e, arcx, arcy, width, height, Color.LightGray, 90, sweepAngle);
             }
             for (int i = 0; i < 7; i++)
             {
                 switch (i)
                 {
                     case 0:
-                        radiusr = 10; radiusy = -11.4f;
+                        radiusr = 10; sweepAngle = -11.4f;
                         break;
                     case 1:
-                        radiusr = 5; radiusy = -22.5f;
+                        radiusr = 5; sweepAngle = -22.5f;
                         break;
                     case 2:
-                        radiusr = 2; radiusy = -53;
+                        radiusr = 2; sweepAngle = -53;
                         break;
                     case 3:
-                        radiusr = 1; radiusy = -90;
+                        radiusr = 1; sweepAngle = -90;
                         break;
                     case 4:
-                        radiusr = 0.5f; radiusy = -127;
+                        radiusr = 0.5f; sweepAngle = -127;
                         break;
                     case 5:
-                        radiusr = 0.2f; radiusy = -158;
+                        radiusr = 0.2f; sweepAngle = -158;
                         break;
                     case 6: default:
-                        radiusr = 0.1f; radiusy = -168.6f;
+                        radiusr = 0.1f; sweepAngle = -168.6f;
                         break;
                 }
 
@@ -507,7 +495,7 @@ namespace SARK_Plots
                 // The lower boxes sit below the horizontal line, so angle -90 is the top centre,
                 // which is again the infinity point. A negative sweep mirrors the upper arc.
                 float arcy = vcenterY + (2 * realradiusY / 2) - realradiusY;
-                DrawSmithChartArc(graph, e, arcx, arcy, width, height, Color.LightGray, -90, radiusy);
+                DrawSmithChartArc(graph, e, arcx, arcy, width, height, Color.LightGray, -90, sweepAngle);
             }
 
             // Draw horizontal line
@@ -641,7 +629,7 @@ namespace SARK_Plots
                 DrawCursor(graph, e);
 
                 // draw all 4 markers
-                for (int i = 0; i < 4; i++)
+                for (int i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
                 {
                     // Markers are numbered 1 to 4 on screen while Markers is indexed from 0.
                     DrawMarker(graph, e, i + 1, m_MyParentForm.Markers[i]);

@@ -151,8 +151,7 @@ namespace SARK_Plots
             m_chart.Series["SaveRight"].IsVisibleInLegend = false;
 
             // Setup the vertical cursor
-            System.Windows.Forms.DataVisualization.Charting.Cursor cursor = null;
-            cursor = m_chart.ChartAreas["ChartAreaScalar"].CursorX;
+            System.Windows.Forms.DataVisualization.Charting.Cursor cursor = m_chart.ChartAreas["ChartAreaScalar"].CursorX;
             cursor.LineWidth = 1;
             cursor.LineDashStyle = ChartDashStyle.Dot;
             cursor.LineColor = Color.Orange;
@@ -612,13 +611,10 @@ namespace SARK_Plots
                 ChartArea chartArea = (ChartArea)e.ChartElement;
                 if (chartArea.Name == "ChartAreaScalar")
                 {
-                    double maxy, miny;
-                    double maxx, minx;
-
                     Graphics graph = e.ChartGraphics.Graphics;
 
                     // Draw the four markers
-                    for (int i = 0; i < 4; i++)
+                    for (int i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
                         DrawMarker(graph, e, i + 1, m_MyParentForm.Markers[i]);
 
                     // Minimum and maximum indicators use the left scale's ValueToPosition. They
@@ -631,10 +627,8 @@ namespace SARK_Plots
                             // indicator is skipped.
                             if (!Double.IsNaN(m_MinLeft.val))
                             {
-                                miny = m_MinLeft.val;
-                                minx = m_MinLeft.freq;
-                                float vpminy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY.ValueToPosition(miny);
-                                float vpminx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, minx);
+                                float vpminy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY.ValueToPosition(m_MinLeft.val);
+                                float vpminx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, m_MinLeft.freq);
 
                                 // triangle at the bottom
                                 float triangleSize2 = 1f;
@@ -666,10 +660,8 @@ namespace SARK_Plots
                         {
                             if (!Double.IsNaN(m_MaxLeft.val))
                             {
-                                maxy = m_MaxLeft.val;
-                                maxx = m_MaxLeft.freq;
-                                float vpmaxy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY.ValueToPosition(maxy);
-                                float vpmaxx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, maxx);
+                                float vpmaxy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY.ValueToPosition(m_MaxLeft.val);
+                                float vpmaxx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, m_MaxLeft.freq);
 
                                 // triangle at the top
                                 float triangleSize = 1f;
@@ -703,10 +695,8 @@ namespace SARK_Plots
                         {
                             if (!Double.IsNaN(m_MinRight.val))
                             {
-                                miny = m_MinRight.val;
-                                minx = m_MinRight.freq;
-                                float vpminy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY2.ValueToPosition(miny);
-                                float vpminx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, minx);
+                                float vpminy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY2.ValueToPosition(m_MinRight.val);
+                                float vpminx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, m_MinRight.freq);
 
                                 // triangle at the bottom
                                 float triangleSize2 = 1f;
@@ -735,10 +725,8 @@ namespace SARK_Plots
                         {
                             if (!Double.IsNaN(m_MaxRight.val))
                             {
-                                maxy = m_MaxRight.val;
-                                maxx = m_MaxRight.freq;
-                                float vpmaxy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY2.ValueToPosition(maxy);
-                                float vpmaxx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, maxx);
+                                float vpmaxy = (float)m_chart.ChartAreas["ChartAreaScalar"].AxisY2.ValueToPosition(m_MaxRight.val);
+                                float vpmaxx = (float)e.ChartGraphics.GetPositionFromAxis("ChartAreaScalar", AxisName.X, m_MaxRight.freq);
 
                                 // triangle at the top
                                 float triangleSize = 1f;

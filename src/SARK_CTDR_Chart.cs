@@ -31,7 +31,7 @@ namespace SARK_Plots
     /// Velocity factor: the propagation speed as a fraction of the speed of light. Changing it
     /// stretches the whole distance axis, for example full scale is about 290.3 m at 0.87.
     /// </summary>
-    private double m_VF = 0.87;
+    private double m_VF = SARK_CDefs.DEF_VF;
     private int m_CableIdx = -1;
     private bool m_IsActive;
 
@@ -228,9 +228,7 @@ namespace SARK_Plots
       m_chart.Series["SeriesStepSave"].LegendText = "Step (Snap)";
       m_chart.Series["SeriesStepSave"].IsVisibleInLegend = false;
 
-      Cursor cr = null;
-
-      cr = m_chart.ChartAreas["ChartAreaTDR"].CursorX;
+      Cursor cr = m_chart.ChartAreas["ChartAreaTDR"].CursorX;
 
       cr.LineWidth = 1;
       cr.LineDashStyle = ChartDashStyle.Dot;
@@ -257,7 +255,7 @@ namespace SARK_Plots
 
       // Full range is 230 MHz, which is 1024 ticks. At VF 0.87 in meters that is about 290.3 m, or
       // about 952.5 ft.
-      m_chart.ChartAreas["ChartAreaTDR"].AxisX.Maximum = Freq2Distance(230000000);
+      m_chart.ChartAreas["ChartAreaTDR"].AxisX.Maximum = Freq2Distance(SARK_CDefs.FREQ_MAX);
       m_chart.ChartAreas["ChartAreaTDR"].AxisX.Minimum = Freq2Distance(0);
       m_chart.Invalidate();
     }
@@ -337,7 +335,7 @@ namespace SARK_Plots
     {
       // Kept so SetUnits can redo the zoom in the new units.
       m_Zoom = level;
-      m_chart.ChartAreas["ChartAreaTDR"].AxisX.ScaleView.Zoom(0, Freq2Distance(230000000 / level));
+      m_chart.ChartAreas["ChartAreaTDR"].AxisX.ScaleView.Zoom(0, Freq2Distance(SARK_CDefs.FREQ_MAX / level));
       if (m_IsActive == false) return;
       m_chart.Invalidate();
     }
@@ -362,10 +360,10 @@ namespace SARK_Plots
 
       // Distance per sample, about 0.2835 m at VF 0.87 in meters. Recompute after any unit or VF
       // change.
-      double scalediv = (Freq2Distance(230000000) - Freq2Distance(0)) / 1024.0;
+      double scalediv = (Freq2Distance(SARK_CDefs.FREQ_MAX) - Freq2Distance(0)) / SARK_CDefs.NUM_FFT_POINTS;
 
       double x = 0.0;
-      for (int i = 0; i < 1024; i++)
+      for (int i = 0; i < SARK_CDefs.NUM_FFT_POINTS; i++)
       {
         m_chart.Series["SeriesImpulse"].Points.AddXY(x, m_MyParentForm.m_Impulse[i]);
         m_chart.Series["SeriesStep"].Points.AddXY(x, m_MyParentForm.m_Step[i]);
@@ -374,13 +372,13 @@ namespace SARK_Plots
 
       // Sentinel distance and NaN value. If a series has no points, its val stays NaN and
       // PostPaintEvent skips that indicator.
-      m_MaxLeft.distance = 2147483647;
+      m_MaxLeft.distance = Int32.MaxValue;
       m_MaxLeft.val = double.NaN;
-      m_MinLeft.distance = 2147483647;
+      m_MinLeft.distance = Int32.MaxValue;
       m_MinLeft.val = double.NaN;
-      m_MaxRight.distance = 2147483647;
+      m_MaxRight.distance = Int32.MaxValue;
       m_MaxRight.val = double.NaN;
-      m_MinRight.distance = 2147483647;
+      m_MinRight.distance = Int32.MaxValue;
       m_MinRight.val = double.NaN;
 
       // The Left extremes come from the impulse trace and the Right extremes from the step trace.
@@ -430,12 +428,12 @@ namespace SARK_Plots
       int iTick;
 
       // Truncates to a whole tick, so for example 230000000/3 gives tick 341, not 341.33.
-      iTick = (int)((freq / 230000000.0) * 1024.0);
+      iTick = (int)((freq / 230000000.0) * SARK_CDefs.NUM_FFT_POINTS);
 
       distance = METERSPERNSEC * m_VF * 0.5 * iTick * TDRTIMETICK;
 
       if (m_bUnitsFeet == true)
-        distance *= 3.2808399;
+        distance *= SARK_CDefs.METER2FEET;
 
       return (distance);
     }
@@ -446,7 +444,7 @@ namespace SARK_Plots
     /// </summary>
     public void UpdateCursor(bool bCursorEnabled, int iCursorPosition)
     {
-      double scalediv = (Freq2Distance(230000000) - Freq2Distance(0)) / 1024.0;
+      double scalediv = (Freq2Distance(SARK_CDefs.FREQ_MAX) - Freq2Distance(0)) / SARK_CDefs.NUM_FFT_POINTS;
 
       // Truncated to a whole unit. For example, index 100 gives about 28.35 m, and the cursor is
       // placed at 28.
@@ -492,7 +490,7 @@ namespace SARK_Plots
       // A marker value of exactly 0 means the marker is unused.
       if (fXMarker == 0) return;                  // dont draw markers which arent used
 
-      if (m_bUnitsFeet == true) fXMarker *= 3.2808399;  // convert to feet
+      if (m_bUnitsFeet == true) fXMarker *= SARK_CDefs.METER2FEET;  // convert to feet
 
       // Skips markers outside the full axis range or outside the zoomed view.
       if (fXMarker < area.AxisX.Minimum || fXMarker > area.AxisX.Maximum) return;
@@ -588,7 +586,7 @@ namespace SARK_Plots
           float size;
           Graphics graph = e.ChartGraphics.Graphics;
 
-          for (int i = 0; i < 4; i++)
+          for (int i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
           {
             // MarkersTDR is read at indexes 0 to 3 and labelled M1 to M4.
             DrawMarker(graph, e, i + 1, m_MyParentForm.MarkersTDR[i]);
@@ -759,10 +757,10 @@ namespace SARK_Plots
       m_chart.Series["SeriesStepSave"].IsVisibleInLegend = true;
       m_chart.Series["SeriesStepSave"].Points.Clear();
 
-      double scalediv = (Freq2Distance(230000000) - Freq2Distance(0)) / 1024.0;
+      double scalediv = (Freq2Distance(SARK_CDefs.FREQ_MAX) - Freq2Distance(0)) / SARK_CDefs.NUM_FFT_POINTS;
 
       double x = 0.0;
-      for (int i = 0; i < 1024; i++)
+      for (int i = 0; i < SARK_CDefs.NUM_FFT_POINTS; i++)
       {
         m_chart.Series["SeriesImpulseSave"].Points.AddXY(x, m_MyParentForm.m_Impulse[i]);
         m_chart.Series["SeriesStepSave"].Points.AddXY(x, m_MyParentForm.m_Step[i]);
@@ -795,7 +793,7 @@ namespace SARK_Plots
         m_chart.ChartAreas["ChartAreaTDR"].AxisX.Title = "Distance meters";
       }
 
-      m_chart.ChartAreas["ChartAreaTDR"].AxisX.Maximum = Freq2Distance(230000000);
+      m_chart.ChartAreas["ChartAreaTDR"].AxisX.Maximum = Freq2Distance(SARK_CDefs.FREQ_MAX);
       m_chart.ChartAreas["ChartAreaTDR"].AxisX.Minimum = Freq2Distance(0);
 
       if (m_Zoom != 0)
