@@ -44,10 +44,8 @@ namespace SARK_Plots
                 Math.Sin(beta) * Math.Sinh(alpha));
 
             // calc transmitted value via tline
-            Complex cxt2 = zo * ((zload * a2 + zo * a1) /
+            return zo * ((zload * a2 + zo * a1) /
                 (zo * a2 + zload * a1));
-
-            return cxt2;
         }
 
         // common estimation function for others
@@ -120,12 +118,12 @@ namespace SARK_Plots
             int freqInc = (stopFreq - startFreq) / iDataPoints;
 
 
-            Complex[] cxY0 = new Complex[iDataPoints];
+            Complex[] cxZc = new Complex[iDataPoints];
             for (int i = 0; i < iDataPoints; i++)
             {
                 // sqrt(Zsc * Zoc) is the open/short characteristic impedance, taken on the
                 // principal root.
-                cxY0[i] = Complex.Sqrt(sc[i] * oc[i]);
+                cxZc[i] = Complex.Sqrt(sc[i] * oc[i]);
             }
 
             //   Propagation (gamma) and impedance (Zo) calculations
@@ -134,14 +132,14 @@ namespace SARK_Plots
             Complex[] cxGam = new Complex[iDataPoints];
             double[] alpha = new double[iDataPoints];
             double[] beta = new double[iDataPoints];
-            double[] MHz = new double[iDataPoints];
+            double[] pointVf = new double[iDataPoints];
             int i1 = 0; int freq = startFreq;
             while (i1 < iDataPoints)
             {
                 Complex s = sc[i1];
-                // With z0 at zero this reduces to Atanh(s / cxY0). Since Zsc = Zc tanh(gamma*l),
+                // With z0 at zero this reduces to Atanh(s / cxZc). Since Zsc = Zc tanh(gamma*l),
                 // that gives gamma*l.
-                cxGam[i1] = Atanh(cxY0[i1] * (z0 - s) / (z0 * s - cxY0[i1] * cxY0[i1]));
+                cxGam[i1] = Atanh(cxZc[i1] * (z0 - s) / (z0 * s - cxZc[i1] * cxZc[i1]));
                 // Total dB over the whole line, not per foot.
                 alpha[i1] = cxGam[i1].Real * NEPER;
                 // Atanh returns only the principal phase, which wraps every half wavelength. The
@@ -153,12 +151,12 @@ namespace SARK_Plots
                 double x = length_angle + v * Math.PI / lenFt;
                 // The value stored is 2*pi*f / (SL * x), the velocity factor implied by the
                 // unwrapped phase.
-                MHz[i1] = (2.0 * Math.PI * (double)freq) / (SL * x);
+                pointVf[i1] = (2.0 * Math.PI * freq) / (SL * x);
                 // Each point seeds the next so the unwrapping tracks a slowly changing value. Only
                 // the first point relies on the caller's vfEst.
-                vfEst = MHz[i1];
+                vfEst = pointVf[i1];
                 // From here the real part is still total nepers while the imaginary part is rad
-                // per foot. Line 246 divides the real part by lenFt so both become per-foot.
+                // per foot. The next loop divides the real part by lenFt so both become per-foot.
                 cxGam[i1] = new Complex(cxGam[i1].Real, x);
                 i1++;
                 freq += freqInc;
@@ -167,7 +165,7 @@ namespace SARK_Plots
             double[] g_ls = new double[iDataPoints];
             double[] g_cp = new double[iDataPoints];
             double[] g_lp = new double[iDataPoints];
-            double[] vf = new double[iDataPoints];
+            double[] delay = new double[iDataPoints];
             int i2 = 0; freq = startFreq;
             while (i2 < iDataPoints)
             {
@@ -175,13 +173,13 @@ namespace SARK_Plots
                 Complex cxZ = new Complex(cxGam[i2].Real / lenFt, cxGam[i2].Imaginary);
                 // gamma = sqrt(ZY) and Zc = sqrt(Z/Y), so gamma*Zc gives series Z and gamma/Zc
                 // gives shunt Y.
-                Complex series_Z = cxZ * cxY0[i2]; // series Z
-                Complex shunt_Y = cxZ / cxY0[i2]; // shunt Y
+                Complex series_Z = cxZ * cxZc[i2]; // series Z
+                Complex shunt_Y = cxZ / cxZc[i2]; // shunt Y
                 g_cs[i2] = series_Z.Real * 1000.0; // ohms/kft
                 g_ls[i2] = series_Z.Imaginary / (w2 * 1e9); // nH/kft
                 g_cp[i2] = shunt_Y.Real * 1e6; // micromhos/kft
                 g_lp[i2] = shunt_Y.Imaginary / (w2 * 1e12); // uF/kft
-                vf[i2] = lenFt / (SLFPS * MHz[i2]) * 1e9;   // time in ns/kft
+                delay[i2] = lenFt / (SLFPS * pointVf[i2]) * 1e9;   // time in ns/kft
                 i2++;
                 freq += freqInc;
             }
@@ -197,10 +195,10 @@ namespace SARK_Plots
             {
                 double a = cxGam[i3].Real;
                 double b = cxGam[i3].Imaginary * lenFt;
-                Complex tanhg = new Complex(Math.Cos(b) * Math.Sinh(a), Math.Sin(b) * Math.Cosh(a));
-                Complex tang = new Complex(Math.Cos(b) * Math.Cosh(a), Math.Sin(b) * Math.Sinh(a));
-                Complex K = 2.0 * Ro * cxY0[i3] * tang + (Math.Pow(Ro, 2) + cxY0[i3] * cxY0[i3]) * tanhg;
-                s_loss[i3] = -20.0 * Math.Log10(Complex.Abs(2.0 * Ro * cxY0[i3] / K));
+                Complex sinhg = new Complex(Math.Cos(b) * Math.Sinh(a), Math.Sin(b) * Math.Cosh(a));
+                Complex coshg = new Complex(Math.Cos(b) * Math.Cosh(a), Math.Sin(b) * Math.Sinh(a));
+                Complex K = 2.0 * Ro * cxZc[i3] * coshg + (Math.Pow(Ro, 2) + cxZc[i3] * cxZc[i3]) * sinhg;
+                s_loss[i3] = -20.0 * Math.Log10(Complex.Abs(2.0 * Ro * cxZc[i3] / K));
                 i3++;
                 freq += freqInc;
             }
@@ -222,29 +220,29 @@ namespace SARK_Plots
             for (int i = 0; i < iDataPoints; i++)
             {
                 // Only the real part of each impedance is averaged.
-                averageZ0 += cxY0[i].Real;
+                averageZ0 += cxZc[i].Real;
             }
             averageZ0 /= iDataPoints;
 
             //
             //   Last VF data point
             //
-            double VFhighestFreq = MHz[iDataPoints - 1];
+            double VFhighestFreq = pointVf[iDataPoints - 1];
 
             // Start as a pure skin-effect model: k1 scales sqrt(f) to hit the top-frequency loss,
             // with the other two terms zero.
             double[] guesses = new double[3] { 0.0, loss_100[iDataPoints - 1] / Math.Sqrt(stopFreq), 0.0 };
             double[] final_parms = NelderMead(guesses, startFreq, stopFreq, iDataPoints, loss_100, averageZ0, VFhighestFreq);
 
-            double shunt_G_at_1MHz = final_parms[0];
+            double k0 = final_parms[0];
             double loss_factor = final_parms[1];
             double dielectric_loss = final_parms[2];
 
             // A fit with any term outside [-10, 10], or with all three negative, falls back to the
             // skin-effect-only starting model.
-            if (Math.Max(shunt_G_at_1MHz, Math.Max(loss_factor, dielectric_loss)) > 10.0 || Math.Min(shunt_G_at_1MHz, Math.Min(loss_factor, dielectric_loss)) < -10 || Math.Max(shunt_G_at_1MHz, Math.Max(loss_factor, dielectric_loss)) < 0.0)
+            if (Math.Max(k0, Math.Max(loss_factor, dielectric_loss)) > 10.0 || Math.Min(k0, Math.Min(loss_factor, dielectric_loss)) < -10 || Math.Max(k0, Math.Max(loss_factor, dielectric_loss)) < 0.0)
             {
-                shunt_G_at_1MHz = 0.0;
+                k0 = 0.0;
                 loss_factor = loss_100[iDataPoints - 1] / Math.Sqrt(stopFreq);
                 dielectric_loss = 0.0;
             }
@@ -274,7 +272,7 @@ namespace SARK_Plots
             double sse = 0.0;
             for (int i = 0; i < iDataPoints; i += step)
             {
-                int freq = (int)(i * freqInc + startFreq);
+                int freq = i * freqInc + startFreq;
                 // R = 2*alpha*Z0 and G = 2*alpha/Z0 follow from the low-loss forms alpha = R/2Z0
                 // and alpha = G*Z0/2. k/100/NEPER turns a dB figure per 100 units into nepers per
                 // unit.
@@ -554,25 +552,24 @@ namespace SARK_Plots
         static double[,] BubSortRows(double[,] simplex)
         {
             int m = simplex.GetLength(0), n = simplex.GetLength(1);
-            double[,] xx = simplex;
             double[] tmp = new double[n];
 
             for (int i = m - 1; i >= 0; i--)
             {
                 for (int j = 0; j < i; j++)
                 {
-                    if (xx[j, 0] > xx[j + 1, 0])
+                    if (simplex[j, 0] > simplex[j + 1, 0])
                     {
                         for (int k = 0; k < n; k++)
                         {
-                            tmp[k] = xx[j + 1, k];
-                            xx[j + 1, k] = xx[j, k];
-                            xx[j, k] = tmp[k];
+                            tmp[k] = simplex[j + 1, k];
+                            simplex[j + 1, k] = simplex[j, k];
+                            simplex[j, k] = tmp[k];
                         }
                     }
                 }
             }
-            return xx;
+            return simplex;
         }
 
         /// <summary>
