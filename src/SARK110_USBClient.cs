@@ -183,17 +183,17 @@ namespace SARK_Plots
             {
                 // The frequency is in Hz, as in the limits above. It is reinterpreted as unsigned,
                 // so it should lie between GetMinFrequency and GetMaxFrequency.
-                int a = SARK110_Meas_Rx((UInt32)freq, cal, out fR, out fX, out fS21re, out fS21im);
+                int status = SARK110_Meas_Rx((UInt32)freq, cal, out fR, out fX, out fS21re, out fS21im);
                 // A status of -2 is not treated as failure. The method returns true with all four
                 // outputs set to NaN, so a true result does not guarantee usable numbers.
-                if (a == -2)
+                if (status == -2)
                 {
                     fR = float.NaN;
                     fX = float.NaN;
                     fS21re = float.NaN;
                     fS21im = float.NaN;
                 }
-                else if (a < 0)
+                else if (status < 0)
                 {
                     return (false);
                 }
@@ -225,17 +225,17 @@ namespace SARK_Plots
 
             try
             {
-                int a = SARK110_Meas_Vect((UInt32)freq, out fV, out fPhV, out fI, out fPhI);
+                int status = SARK110_Meas_Vect((UInt32)freq, out fV, out fPhV, out fI, out fPhI);
                 // As in Meas_Rx, -2 returns true with NaN outputs; only other negative statuses
                 // return false.
-                if (a == -2)
+                if (status == -2)
                 {
                     fV = float.NaN;
                     fPhV = float.NaN;
                     fI = float.NaN;
                     fPhI = float.NaN;
                 }
-                else if (a < 0)
+                else if (status < 0)
                 {
                     return (false);
                 }
@@ -258,15 +258,15 @@ namespace SARK_Plots
 
             try
             {
-                int a = SARK110_Meas_Vect_Thru((UInt32)freq, out fVout, out fPhVout, out fVin, out fPhVin);
-                if (a == -2)
+                int status = SARK110_Meas_Vect_Thru((UInt32)freq, out fVout, out fPhVout, out fVin, out fPhVin);
+                if (status == -2)
                 {
                     fVout = float.NaN;
                     fPhVout = float.NaN;
                     fVin = float.NaN;
                     fPhVin = float.NaN;
                 }
-                else if (a < 0)
+                else if (status < 0)
                 {
                     return (false);
                 }
@@ -281,21 +281,21 @@ namespace SARK_Plots
         public bool BatteryStatus(out byte pbVbus, out UInt16 pu16Volt, out byte pbChr)
         {
             pbVbus = (byte)0;
-            pu16Volt = (byte)0;
+            pu16Volt = (UInt16)0;
             pbChr = ((byte)0);
 
             try
             {
-                int a = SARK110_Battery_Status(out pbVbus, out pu16Volt, out pbChr);
+                int status = SARK110_Battery_Status(out pbVbus, out pu16Volt, out pbChr);
                 // With -2 the outputs are zeroed and true is returned, so this cannot be told
                 // apart from a real all-zero reading.
-                if (a == -2)
+                if (status == -2)
                 {
                     pbVbus = (byte)0;
                     pu16Volt = (UInt16)0;
                     pbChr = (byte)0;
                 }
-                else if (a < 0)
+                else if (status < 0)
                 {
                     return (false);
                 }
@@ -314,13 +314,13 @@ namespace SARK_Plots
 
             try
             {
-                int a = SARK110_GetKey(out pbKey);
+                int status = SARK110_GetKey(out pbKey);
                 // With -2 the key reads as 0 and the call still returns true.
-                if (a == -2)
+                if (status == -2)
                 {
                     pbKey = (byte)0;
                 }
-                else if (a < 0)
+                else if (status < 0)
                 {
                     return (false);
                 }
@@ -340,14 +340,14 @@ namespace SARK_Plots
 
             try
             {
-                int a = SARK110_DiskInfo(out u32Tot, out u32Fre);
+                int status = SARK110_DiskInfo(out u32Tot, out u32Fre);
                 // With -2 both sizes read as 0 and the call still returns true.
-                if (a == -2)
+                if (status == -2)
                 {
                     u32Tot = (uint)0;
                     u32Fre = (uint)0;
                 }
-                else if (a < 0)
+                else if (status < 0)
                 {
                     return (false);
                 }
@@ -364,9 +364,9 @@ namespace SARK_Plots
         {
             try
             {
-                int a = SARK110_Buzzer(u16Freq, u16Dur);
+                int status = SARK110_Buzzer(u16Freq, u16Dur);
                 // A status of -2 counts as success here too; only other negative statuses fail.
-                if (a != -2 && a < 0)
+                if (status != -2 && status < 0)
                 {
                     return (false);
                 }
