@@ -18,11 +18,11 @@ namespace SARK_Plots
         private TextBox textBoxMarker3Rect;
         private TextBox textBoxMarker2Rect;
         private TextBox textBoxMarker1Rect;
-        private Label label1;
-        private Label label2;
-        private Label label3;
-        private Label label4;
-        private Label label5;
+        private Label labelFrequency;
+        private Label labelMarker1;
+        private Label labelMarker2;
+        private Label labelMarker3;
+        private Label labelMarker4;
         private Button buttonOk;
         private Button buttonCancel;
         private GroupBox groupBoxTDR;
@@ -38,8 +38,8 @@ namespace SARK_Plots
         /// Working copies, four entries each, index 0 to 3 matching Marker 1 to 4. Distances are in
         /// meters.
         /// </summary>
-        private int[] m_iMarkers = new int[4];
-        private double[] m_fMarkersTDR = new double[4];
+        private int[] m_iMarkers = new int[SARK_CDefs.NUM_MARKER_POINTS];
+        private double[] m_fMarkersTDR = new double[SARK_CDefs.NUM_MARKER_POINTS];
 
         public SARK_DialogMarkers()
         {
@@ -72,11 +72,11 @@ namespace SARK_Plots
             this.textBoxMarker3Rect = new TextBox();
             this.textBoxMarker2Rect = new TextBox();
             this.textBoxMarker1Rect = new TextBox();
-            this.label1 = new Label();
-            this.label2 = new Label();
-            this.label3 = new Label();
-            this.label4 = new Label();
-            this.label5 = new Label();
+            this.labelFrequency = new Label();
+            this.labelMarker1 = new Label();
+            this.labelMarker2 = new Label();
+            this.labelMarker3 = new Label();
+            this.labelMarker4 = new Label();
             this.buttonOk = new Button();
             this.buttonCancel = new Button();
             this.groupBoxTDR = new GroupBox();
@@ -95,7 +95,7 @@ namespace SARK_Plots
             this.groupBoxRectPolar.Controls.Add(this.textBoxMarker3Rect);
             this.groupBoxRectPolar.Controls.Add(this.textBoxMarker2Rect);
             this.groupBoxRectPolar.Controls.Add(this.textBoxMarker1Rect);
-            this.groupBoxRectPolar.Controls.Add(this.label1);
+            this.groupBoxRectPolar.Controls.Add(this.labelFrequency);
             this.groupBoxRectPolar.Location = new Point(12, 12);
             this.groupBoxRectPolar.Name = "groupBoxRectPolar";
             this.groupBoxRectPolar.Size = new Size(128, 159);
@@ -135,50 +135,50 @@ namespace SARK_Plots
             this.textBoxMarker1Rect.TabIndex = 1;
             this.textBoxMarker1Rect.Leave += new EventHandler(this.textBoxMarker1Rect_Leave);
             // 
-            // label1
+            // labelFrequency
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(17, 32);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(84, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Frequency in Hz";
+            this.labelFrequency.AutoSize = true;
+            this.labelFrequency.Location = new Point(17, 32);
+            this.labelFrequency.Name = "labelFrequency";
+            this.labelFrequency.Size = new Size(84, 13);
+            this.labelFrequency.TabIndex = 0;
+            this.labelFrequency.Text = "Frequency in Hz";
             // 
-            // label2
+            // labelMarker1
             // 
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(146, 67);
-            this.label2.Name = "label2";
-            this.label2.Size = new Size(49, 13);
-            this.label2.TabIndex = 1;
-            this.label2.Text = "Marker 1";
+            this.labelMarker1.AutoSize = true;
+            this.labelMarker1.Location = new Point(146, 67);
+            this.labelMarker1.Name = "labelMarker1";
+            this.labelMarker1.Size = new Size(49, 13);
+            this.labelMarker1.TabIndex = 1;
+            this.labelMarker1.Text = "Marker 1";
             // 
-            // label3
+            // labelMarker2
             // 
-            this.label3.AutoSize = true;
-            this.label3.Location = new Point(146, 93);
-            this.label3.Name = "label3";
-            this.label3.Size = new Size(49, 13);
-            this.label3.TabIndex = 2;
-            this.label3.Text = "Marker 2";
+            this.labelMarker2.AutoSize = true;
+            this.labelMarker2.Location = new Point(146, 93);
+            this.labelMarker2.Name = "labelMarker2";
+            this.labelMarker2.Size = new Size(49, 13);
+            this.labelMarker2.TabIndex = 2;
+            this.labelMarker2.Text = "Marker 2";
             // 
-            // label4
+            // labelMarker3
             // 
-            this.label4.AutoSize = true;
-            this.label4.Location = new Point(146, 119);
-            this.label4.Name = "label4";
-            this.label4.Size = new Size(49, 13);
-            this.label4.TabIndex = 3;
-            this.label4.Text = "Marker 3";
+            this.labelMarker3.AutoSize = true;
+            this.labelMarker3.Location = new Point(146, 119);
+            this.labelMarker3.Name = "labelMarker3";
+            this.labelMarker3.Size = new Size(49, 13);
+            this.labelMarker3.TabIndex = 3;
+            this.labelMarker3.Text = "Marker 3";
             // 
-            // label5
+            // labelMarker4
             // 
-            this.label5.AutoSize = true;
-            this.label5.Location = new Point(146, 145);
-            this.label5.Name = "label5";
-            this.label5.Size = new Size(49, 13);
-            this.label5.TabIndex = 4;
-            this.label5.Text = "Marker 4";
+            this.labelMarker4.AutoSize = true;
+            this.labelMarker4.Location = new Point(146, 145);
+            this.labelMarker4.Name = "labelMarker4";
+            this.labelMarker4.Size = new Size(49, 13);
+            this.labelMarker4.TabIndex = 4;
+            this.labelMarker4.Text = "Marker 4";
             // 
             // buttonOk
             // 
@@ -265,10 +265,10 @@ namespace SARK_Plots
             this.Controls.Add(this.groupBoxTDR);
             this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonOk);
-            this.Controls.Add(this.label5);
-            this.Controls.Add(this.label4);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelMarker4);
+            this.Controls.Add(this.labelMarker3);
+            this.Controls.Add(this.labelMarker2);
+            this.Controls.Add(this.labelMarker1);
             this.Controls.Add(this.groupBoxRectPolar);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -286,24 +286,24 @@ namespace SARK_Plots
 
         private void SARK_DialogMarkers_Load(object sender, EventArgs e)
         {
-            double m_fTemp;
+            double fUnitFactor;
 
             if (m_MyParentForm.m_bUnitsFeet)
             {
                 labelDistance.Text = "Distance in feet";
                 // Stored meters are multiplied by this factor for display. For example, 3.048 m
                 // shows as about 10.0 in feet mode.
-                m_fTemp = 3.2808399;
+                fUnitFactor = SARK_CDefs.METER2FEET;
             }
             else
             {
                 labelDistance.Text = "Distance in meters";
-                m_fTemp = 1.0;
+                fUnitFactor = 1.0;
             }
 
             // Copy rather than alias the parent's array, so edits stay local until OK and Cancel
             // leaves the parent untouched.
-            Array.Copy(m_MyParentForm.Markers, m_iMarkers, 4);
+            Array.Copy(m_MyParentForm.Markers, m_iMarkers, SARK_CDefs.NUM_MARKER_POINTS);
 
             textBoxMarker1Rect.Text = m_iMarkers[0].ToString();
             textBoxMarker2Rect.Text = m_iMarkers[1].ToString();
@@ -311,20 +311,20 @@ namespace SARK_Plots
             textBoxMarker4Rect.Text = m_iMarkers[3].ToString();
 
             // Copied in meters; unit conversion happens only when the text is written.
-            Array.Copy(m_MyParentForm.MarkersTDR, m_fMarkersTDR, 4);
+            Array.Copy(m_MyParentForm.MarkersTDR, m_fMarkersTDR, SARK_CDefs.NUM_MARKER_POINTS);
 
-            textBoxMarker1TDR.Text = (m_fMarkersTDR[0] * m_fTemp).ToString();
-            textBoxMarker2TDR.Text = (m_fMarkersTDR[1] * m_fTemp).ToString();
-            textBoxMarker3TDR.Text = (m_fMarkersTDR[2] * m_fTemp).ToString();
-            textBoxMarker4TDR.Text = (m_fMarkersTDR[3] * m_fTemp).ToString();
+            textBoxMarker1TDR.Text = (m_fMarkersTDR[0] * fUnitFactor).ToString();
+            textBoxMarker2TDR.Text = (m_fMarkersTDR[1] * fUnitFactor).ToString();
+            textBoxMarker3TDR.Text = (m_fMarkersTDR[2] * fUnitFactor).ToString();
+            textBoxMarker4TDR.Text = (m_fMarkersTDR[3] * fUnitFactor).ToString();
         }
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
             // This is the only place the parent's markers change. Each Leave handler has already
             // parsed and converted its field into the local arrays.
-            Array.Copy(m_iMarkers, m_MyParentForm.Markers, 4);
-            Array.Copy(m_fMarkersTDR, m_MyParentForm.MarkersTDR, 4);
+            Array.Copy(m_iMarkers, m_MyParentForm.Markers, SARK_CDefs.NUM_MARKER_POINTS);
+            Array.Copy(m_fMarkersTDR, m_MyParentForm.MarkersTDR, SARK_CDefs.NUM_MARKER_POINTS);
             Close();
         }
 
@@ -396,7 +396,7 @@ namespace SARK_Plots
                 {
                     // The typed value is in feet; convert it to meters, since the parent always
                     // stores meters. For example, 10 ft becomes about 3.048 m.
-                    m_fMarkersTDR[0] *= 0.304799999536704;
+                    m_fMarkersTDR[0] *= SARK_CDefs.FEET2METER;
                 }
             }
             catch (Exception ex)
@@ -412,7 +412,7 @@ namespace SARK_Plots
                 m_fMarkersTDR[1] = double.Parse(textBoxMarker2TDR.Text);
                 if (m_MyParentForm.m_bUnitsFeet)
                 {
-                    m_fMarkersTDR[1] *= 0.304799999536704;
+                    m_fMarkersTDR[1] *= SARK_CDefs.FEET2METER;
                 }
 
             }
@@ -429,7 +429,7 @@ namespace SARK_Plots
                 m_fMarkersTDR[2] = double.Parse(textBoxMarker3TDR.Text);
                 if (m_MyParentForm.m_bUnitsFeet)
                 {
-                    m_fMarkersTDR[2] *= 0.304799999536704;
+                    m_fMarkersTDR[2] *= SARK_CDefs.FEET2METER;
                 }
 
             }
@@ -446,7 +446,7 @@ namespace SARK_Plots
                 m_fMarkersTDR[3] = double.Parse(textBoxMarker4TDR.Text);
                 if (m_MyParentForm.m_bUnitsFeet)
                 {
-                    m_fMarkersTDR[3] *= 0.304799999536704;
+                    m_fMarkersTDR[3] *= SARK_CDefs.FEET2METER;
                 }
 
             }
