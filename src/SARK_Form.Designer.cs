@@ -133,7 +133,7 @@ namespace SARK_Plots
             this.toolStripMenuItemScales = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemParameters = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemUnits = new System.Windows.Forms.ToolStripMenuItem();
             this.metersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.feetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
@@ -1161,7 +1161,7 @@ namespace SARK_Plots
             this.toolStripMenuItemScales,
             this.toolStripMenuItemParameters,
             this.toolStripSeparator4,
-            this.toolStripMenuItem1,
+            this.toolStripMenuItemUnits,
             this.toolStripSeparator5,
             this.toolStripMenuItemAperture});
             this.toolStripMenuItemSettings.Name = "toolStripMenuItemSettings";
@@ -1187,14 +1187,14 @@ namespace SARK_Plots
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripSeparator4.Size = new System.Drawing.Size(185, 6);
             // 
-            // toolStripMenuItem1
+            // toolStripMenuItemUnits
             // 
-            this.toolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripMenuItemUnits.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.metersToolStripMenuItem,
             this.feetToolStripMenuItem});
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(188, 22);
-            this.toolStripMenuItem1.Text = "Units";
+            this.toolStripMenuItemUnits.Name = "toolStripMenuItemUnits";
+            this.toolStripMenuItemUnits.Size = new System.Drawing.Size(188, 22);
+            this.toolStripMenuItemUnits.Text = "Units";
             // 
             // metersToolStripMenuItem
             // 

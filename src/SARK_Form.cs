@@ -102,7 +102,7 @@ namespace SARK_Plots
         public bool m_bUnitsFeet;
         private Button buttonSnapshot;
         private ToolStripSeparator toolStripSeparator4;
-        private ToolStripMenuItem toolStripMenuItem1;
+        private ToolStripMenuItem toolStripMenuItemUnits;
         private ToolStripMenuItem metersToolStripMenuItem;
         private ToolStripMenuItem feetToolStripMenuItem;
         /// <summary>
