@@ -16,8 +16,8 @@ namespace SARK_Plots
         private String m_sAppDataFolder = "";
         private String m_sDefaultDataFolder = "";
         private String m_sSettingsFile = "";
-        private int[] m_iMarkers = new int[4];
-        private double[] m_fMarkersTDR = new double[4];
+        private int[] m_iMarkers = new int[SARK_CDefs.NUM_MARKER_POINTS];
+        private double[] m_fMarkersTDR = new double[SARK_CDefs.NUM_MARKER_POINTS];
         /// <summary>
         /// Load and save cover indices 0 to 21 of this array.
         /// </summary>
@@ -27,16 +27,16 @@ namespace SARK_Plots
         /// These buffers have a fixed size. The readonly modifier fixes the reference, not the
         /// contents.
         /// </summary>
-        private readonly Complex[] m_cxZ = new Complex[10001];
-        private readonly Complex[] m_cxS21 = new Complex[10001];
-        public readonly Complex[] m_cxZ_TDR = new Complex[1025];
-        public readonly double[] m_Step = new double[1025];
-        public readonly double[] m_Impulse = new double[1025];
+        private readonly Complex[] m_cxZ = new Complex[SARK_CDefs.MAX_DATA_POINTS + 1];
+        private readonly Complex[] m_cxS21 = new Complex[SARK_CDefs.MAX_DATA_POINTS + 1];
+        public readonly Complex[] m_cxZ_TDR = new Complex[SARK_CDefs.NUM_FFT_POINTS + 1];
+        public readonly double[] m_Step = new double[SARK_CDefs.NUM_FFT_POINTS + 1];
+        public readonly double[] m_Impulse = new double[SARK_CDefs.NUM_FFT_POINTS + 1];
         /// <summary>
         /// These are the same limits used to clamp the saved start and stop frequencies.
         /// </summary>
-        public int m_MaxFrequency = 230000000;
-        public int m_MinFrequency = 10000;
+        public int m_MaxFrequency = SARK_CDefs.FREQ_MAX;
+        public int m_MinFrequency = SARK_CDefs.FREQ_MIN;
         public TL_Parms_Data m_TL_data = new TL_Parms_Data();
         public SARK_CMatch_Data m_Match_Data = new SARK_CMatch_Data();
 
@@ -128,20 +128,20 @@ namespace SARK_Plots
             //
             // Frequency Range
             //
-            m_StartFreq = m_Settings.GetSetting("Common_Settings/StartFreq", 10000);
+            m_StartFreq = m_Settings.GetSetting("Common_Settings/StartFreq", SARK_CDefs.FREQ_MIN);
             // Clamp the start to the lowest supported frequency. A saved 5000 becomes 10000.
-            if (m_StartFreq < 10000) m_StartFreq = 10000;
-            m_StopFreq = m_Settings.GetSetting("Common_Settings/StopFreq", 230000000);
+            if (m_StartFreq < SARK_CDefs.FREQ_MIN) m_StartFreq = SARK_CDefs.FREQ_MIN;
+            m_StopFreq = m_Settings.GetSetting("Common_Settings/StopFreq", SARK_CDefs.FREQ_MAX);
             // Clamp the stop to the highest supported frequency. This must happen before the
             // spacing check below, so the check sees the clamped value.
-            if (m_StopFreq > 230000000) m_StopFreq = 230000000;
+            if (m_StopFreq > SARK_CDefs.FREQ_MAX) m_StopFreq = SARK_CDefs.FREQ_MAX;
             // Start and stop must be at least 1000 Hz apart after clamping, or both fall back to
             // the full range. For example, start 150000000 and stop 150000500 differ by only 500,
             // so they become 10000 and 230000000.
-            if (m_StartFreq + 1000 > m_StopFreq)
+            if (m_StartFreq + SARK_CDefs.SPAN_MIN > m_StopFreq)
             {
-                m_StartFreq = 10000;
-                m_StopFreq = 230000000;
+                m_StartFreq = SARK_CDefs.FREQ_MIN;
+                m_StopFreq = SARK_CDefs.FREQ_MAX;
             }
 
             //
@@ -157,7 +157,7 @@ namespace SARK_Plots
             //
             // Number of Points
             //
-            m_NumPointsParm = m_Settings.GetSetting("Common_Settings/NumPoints", 258);
+            m_NumPointsParm = m_Settings.GetSetting("Common_Settings/NumPoints", SARK_CDefs.DEF_DATA_POINTS);
 
             //
             // Update Graphs On Startup
@@ -214,7 +214,7 @@ namespace SARK_Plots
             //
             // TDR VF & Cable Index
             //
-            m_tdr_chart.CableVF = m_Settings.GetSetting("Common_Settings/TDR/VF", 0.87);
+            m_tdr_chart.CableVF = m_Settings.GetSetting("Common_Settings/TDR/VF", SARK_CDefs.DEF_VF);
             // A cable index of -1 is the default written when nothing is stored.
             m_tdr_chart.CableIdx = m_Settings.GetSetting("Common_Settings/TDR/CableIdx", -1);
             //
@@ -223,7 +223,7 @@ namespace SARK_Plots
             int i;
             // The marker keys are M1 to M4, one-based, while the array is zero-based.
             // SaveProperties must use the same numbering.
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
             {
                 // This writes into whatever array Markers currently refers to. That array must
                 // hold at least four entries.
@@ -233,7 +233,7 @@ namespace SARK_Plots
             //
             // MKRS: TDR
             //
-            for (i = 0; i < 4; i++)
+            for (i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
             {
                 // The TDR markers are doubles and the scalar markers are ints. Each key must be
                 // read with the same type it was saved with.
@@ -448,7 +448,7 @@ namespace SARK_Plots
             //
             int i;
             // The loop bound is 4 to match the four markers read at load.
-            for (i = 0; i < (int)(4); i++)
+            for (i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
             {
                 m_Settings.PutSetting("Common_Settings/Markers/M" + (i + 1).ToString(), m_iMarkers[i]);
             }
@@ -456,7 +456,7 @@ namespace SARK_Plots
             //
             // MKRS: TDR
             //
-            for (i = 0; i < (int)(4); i++)
+            for (i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
             {
                 m_Settings.PutSetting("Common_Settings/MarkersTDR/M" + (i + 1).ToString(), m_fMarkersTDR[i]);
             }

@@ -7,7 +7,6 @@ using System.Media;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
-using SARK_Plots;
 
 namespace SARK_Plots
 {
@@ -58,12 +57,12 @@ namespace SARK_Plots
             m_NumPointsCurrent = m_NumPointsParm;
             // Every buffer slot is filled with NaN so the charts and cursor show nothing until
             // real data arrives. The readout checks for NaN before printing values.
-            for (int k = 0; k <= 10000; k++)
+            for (int k = 0; k <= SARK_CDefs.MAX_DATA_POINTS; k++)
             {
                 m_cxZ[k] = double.NaN;
                 m_cxS21[k] = double.NaN;
             }
-            for (int k = 0; k <= 1024; k++)
+            for (int k = 0; k <= SARK_CDefs.NUM_FFT_POINTS; k++)
             {
                 m_cxZ_TDR[k] = double.NaN;
                 m_Step[k] = double.NaN;
@@ -75,8 +74,8 @@ namespace SARK_Plots
             if (m_Sark110_USB.Connect())
             {
                 m_bIsConnected = true;
-                m_MaxFrequency = (int)m_Sark110_USB.GetMaxFrequency;
-                m_MinFrequency = (int)m_Sark110_USB.GetMinFrequency;
+                m_MaxFrequency = m_Sark110_USB.GetMaxFrequency;
+                m_MinFrequency = m_Sark110_USB.GetMinFrequency;
                 m_szModelVariant = m_Sark110_USB.GetModel;
             }
             else
@@ -203,7 +202,7 @@ namespace SARK_Plots
         {
             // The TDR view always uses 1024 FFT samples, whatever the sweep point setting.
             if (m_SelectedTab == eSelectedTab.TAB_TDR)
-                toolStripStatusLabelNumPoints.Text = "Points: " + 1024.ToString();
+                toolStripStatusLabelNumPoints.Text = "Points: " + SARK_CDefs.NUM_FFT_POINTS.ToString();
             else
                 toolStripStatusLabelNumPoints.Text = "Points: " + m_NumPointsCurrent;
         }
@@ -222,7 +221,7 @@ namespace SARK_Plots
         {
             Label label = labelCursor;
             int iPos;
-            double freq;
+            double distance;
             double flen;
             if (m_SelectedTab == eSelectedTab.TAB_TDR)
             {
@@ -233,16 +232,16 @@ namespace SARK_Plots
                 // This is the distance covered by one of the 1024 TDR samples across the 0..230
                 // MHz sweep. The cursor distance is the offset at 0 Hz plus the position times
                 // that step.
-                flen = (double)(m_tdr_chart.Freq2Distance(230000000) - m_tdr_chart.Freq2Distance(0)) / 1024d;
-                freq = m_tdr_chart.Freq2Distance(0) + ((double)m_iCursorTDRPos * flen);
+                flen = (double)(m_tdr_chart.Freq2Distance(SARK_CDefs.FREQ_MAX) - m_tdr_chart.Freq2Distance(0)) / SARK_CDefs.NUM_FFT_POINTS;
+                distance = m_tdr_chart.Freq2Distance(0) + (m_iCursorTDRPos * flen);
 
                 if (m_bUnitsFeet)
                 {
-                    label.Text += (freq).ToString("f1") + " feet\n";
+                    label.Text += (distance).ToString("f1") + " feet\n";
                 }
                 else
                 {
-                    label.Text += (freq).ToString("f1") + " meters\n";
+                    label.Text += (distance).ToString("f1") + " meters\n";
                 }
 
                 // This equals m_iCursorTDRPos, because the 1024 scale cancels out.
@@ -363,8 +362,8 @@ namespace SARK_Plots
                         m_cxS21[k] = new Complex(fS21_R , fS21_X);
 
                         // Progress is 0..100. With k running 0..N it reaches exactly 100 on the
-                        // last point. Integer division gives the truncated percentage.
-                        m_Progress = (int)(100 * ((double)k / (double)m_NumPointsCurrent));
+                        // last point. The (int) cast truncates the percentage.
+                        m_Progress = (int)(100 * ((double)k / m_NumPointsCurrent));
                         iFreq += m_FreqStep;
                     }
 
@@ -392,10 +391,10 @@ namespace SARK_Plots
             {
                 if ((m_bIsRunning) && (m_bIsConnected))
                 {
-                    float dblLastGoodR = float.NaN, dblLastGoodX = float.NaN;
+                    float fLastGoodR = float.NaN, fLastGoodX = float.NaN;
                     // 230 MHz split into 512 steps gives a spacing of 449218 Hz (integer division
                     // drops the remainder). Index k is measured at k * 449218 Hz, so k = 512 lands
-                    // just under 230 MHz. Freq2Distance(230000000) in UpdateCursorVal assumes this
+                    // just under 230 MHz. Freq2Distance(FREQ_MAX) in UpdateCursorVal assumes this
                     // same 0..230 MHz grid.
                     int freqStep = 230000000 / 512;
                     freq = 0;
@@ -408,7 +407,7 @@ namespace SARK_Plots
                         // freq still advances so that index 1 is measured at one step above zero.
                         if (k >= 1)
                         {
-                            if (m_Sark110_USB.Meas_Rx((int)freq, true, out fR, out fX, out fS21_R, out fS21_X))
+                            if (m_Sark110_USB.Meas_Rx(freq, true, out fR, out fX, out fS21_R, out fS21_X))
                             {
                                 // When the device returns NaN, the last valid R/X pair is reused
                                 // so the FFT input has no gaps. If the very first measured point
@@ -416,13 +415,13 @@ namespace SARK_Plots
                                 // start as NaN.
                                 if (float.IsNaN(fR) == true)
                                 {
-                                    fR = dblLastGoodR;
-                                    fX = dblLastGoodX;
+                                    fR = fLastGoodR;
+                                    fX = fLastGoodX;
                                 }
                                 else
                                 {
-                                    dblLastGoodR = fR;
-                                    dblLastGoodX = fX;
+                                    fLastGoodR = fR;
+                                    fLastGoodX = fX;
                                 }
                                 m_cxZ_TDR[k] = new Complex(fR, fX);
                             }
@@ -446,16 +445,16 @@ namespace SARK_Plots
                     // holding the previous result.
                     if ((m_bIsRunning == true) && (m_bIsConnected) && (m_bRunCaptureThread == true))
                     {
-                        double[] x = new double[1024];
-                        double[] y = new double[1024];
+                        double[] x = new double[SARK_CDefs.NUM_FFT_POINTS];
+                        double[] y = new double[SARK_CDefs.NUM_FFT_POINTS];
 
                         // Only bins 0..512 hold measured reflection data. Bins 513..1023 stay zero
                         // until the mirror loop below fills them.
                         for (int k = 0; k < 513; k++)
                         {
-                            Complex x_y = SARK_CCalcs.Z2Rho(m_cxZ_TDR[k], m_cxZ0);
-                            x[k] = x_y.Real;
-                            y[k] = x_y.Imaginary;
+                            Complex cxRho = SARK_CCalcs.Z2Rho(m_cxZ_TDR[k], m_cxZ0);
+                            x[k] = cxRho.Real;
+                            y[k] = cxRho.Imaginary;
                         }
 
                         // Scale the "zero" frequency data from the sweep to be zero.
@@ -470,17 +469,17 @@ namespace SARK_Plots
                         // the spectrum is conjugate-symmetric and the inverse FFT gives a real
                         // time response. For example, bin 1 goes to 1023 and bin 511 goes to 513.
                         // Bin 512 (the top measured frequency) is kept once and is not mirrored.
-                        for( int i = 1; i < 512; i++ ) {
-                            x[1024 - i] = x[i];
-                            y[1024 - i] = -y[i];
+                        for( int i = 1; i < SARK_CDefs.NUM_FFT_POINTS / 2; i++ ) {
+                            x[SARK_CDefs.NUM_FFT_POINTS - i] = x[i];
+                            y[SARK_CDefs.NUM_FFT_POINTS - i] = -y[i];
                         }
 
                         FFT2 fft2 = new FFT2();
-                        fft2.init(10 /* 2^10 = 1024 */);
+                        fft2.init(SARK_CDefs.LOGN_FFT_POINTS /* 2^10 = 1024 */);
                         fft2.run(x, y, true /* true = inverse = TDR mode*/);
 
                         // Copy results into impulse array
-                        for (int k = 0; k < 1024; k++)
+                        for (int k = 0; k < SARK_CDefs.NUM_FFT_POINTS; k++)
                             m_Impulse[k] = x[k];
 
                         // Create TDR waveform
@@ -488,7 +487,7 @@ namespace SARK_Plots
                         // The step response is the running sum of the impulse, so each m_Step[k]
                         // depends on m_Step[k - 1]. The sum must run in ascending order, starting
                         // from m_Step[0] = 0.
-                        for (int k = 1; k < 1024; k++)
+                        for (int k = 1; k < SARK_CDefs.NUM_FFT_POINTS; k++)
                         {
                             // The first 10 samples and any sample with a magnitude below 0.02 are
                             // forced to zero before summing. Small impulse values would otherwise
@@ -564,37 +563,37 @@ namespace SARK_Plots
             else
                 toolStripStatusLabelTL.Text = "TL: None";
 
-            if (m_Match_Data.m_selected_net == 1)
+            if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LCHP)
                 toolStripStatusLabelMatch.Text = "Net: 1. High Pass - Hi Lo";
-            else if (m_Match_Data.m_selected_net == 2)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_CLLP)
                 toolStripStatusLabelMatch.Text = "Net: 2. Low Pass - Hi Lo";
-            else if (m_Match_Data.m_selected_net == 3)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LCLP)
                 toolStripStatusLabelMatch.Text = "Net: 3. Low Pass - Lo Hi";
-            else if (m_Match_Data.m_selected_net == 4)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_CLHP)
                 toolStripStatusLabelMatch.Text = "Net: 4. High Pass - Lo Hi";
-            else if (m_Match_Data.m_selected_net == 5)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HPPI)
                 toolStripStatusLabelMatch.Text = "Net: 5. High Pass - PI";
-            else if (m_Match_Data.m_selected_net == 6)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LPPI)
                 toolStripStatusLabelMatch.Text = "Net: 6. Low Pass - PI";
-            else if (m_Match_Data.m_selected_net == 7)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HPT)
                 toolStripStatusLabelMatch.Text = "Net: 7. High Pass - T";
-            else if (m_Match_Data.m_selected_net == 8)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LPT)
                 toolStripStatusLabelMatch.Text = "Net: 8. Low Pass - T";
-            else if (m_Match_Data.m_selected_net == 9)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HP1LL)
                 toolStripStatusLabelMatch.Text = "Net: 9. High Pass LL - Hi Lo";
-            else if (m_Match_Data.m_selected_net == 10)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_HP2LL)
                 toolStripStatusLabelMatch.Text = "Net: 10. High Pass LL - Lo Hi";
-            else if (m_Match_Data.m_selected_net == 11)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LP1LL)
                 toolStripStatusLabelMatch.Text = "Net: 11. Low Pass LL - Hi Lo";
-            else if (m_Match_Data.m_selected_net == 12)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_LP2LL)
                 toolStripStatusLabelMatch.Text = "Net: 12. Low Pass LL - Lo Hi";
-            else if (m_Match_Data.m_selected_net == 13)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP1LL)
                 toolStripStatusLabelMatch.Text = "Net: 13. Band Pass LL - Hi Lo";
-            else if (m_Match_Data.m_selected_net == 14)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP2LL)
                 toolStripStatusLabelMatch.Text = "Net: 14. Band Pass LL - Lo Hi";
-            else if (m_Match_Data.m_selected_net == 15)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP3LL)
                 toolStripStatusLabelMatch.Text = "Net: 15. Band Pass LL - Hi Lo";
-            else if (m_Match_Data.m_selected_net == 16)
+            else if (m_Match_Data.m_selected_net == (int)SARK_CMatch_Data.EMATCH_NET.MATCH_BP4LL)
                 toolStripStatusLabelMatch.Text = "Net: 16. Band Pass LL - Lo Hi";
             else
                 toolStripStatusLabelMatch.Text = "Net: None";
@@ -717,8 +716,8 @@ namespace SARK_Plots
             if (m_Sark110_USB.Connect())
             {
                 m_bIsConnected = true;
-                m_MaxFrequency = (int)m_Sark110_USB.GetMaxFrequency;
-                m_MinFrequency = (int)m_Sark110_USB.GetMinFrequency;
+                m_MaxFrequency = m_Sark110_USB.GetMaxFrequency;
+                m_MinFrequency = m_Sark110_USB.GetMinFrequency;
                 m_szModelVariant = m_Sark110_USB.GetModel;
             }
             else
@@ -791,7 +790,7 @@ namespace SARK_Plots
                 iStopFreq = m_MaxFrequency;
             int nSpan;
             nSpan = iStopFreq - iStartFreq;
-            if (nSpan < 1000)
+            if (nSpan < SARK_CDefs.SPAN_MIN)
             {
                 comboBoxPreset.SelectedIndex = -1;
                 SystemSounds.Beep.Play();
@@ -856,7 +855,7 @@ namespace SARK_Plots
                 return;
             // The span is checked against the current start and stop, but then applied around the
             // centre.
-            if ((nSpan < 1000) || (m_StartFreq + nSpan > m_MaxFrequency) || (m_StopFreq - nSpan < m_MinFrequency))
+            if ((nSpan < SARK_CDefs.SPAN_MIN) || (m_StartFreq + nSpan > m_MaxFrequency) || (m_StopFreq - nSpan < m_MinFrequency))
             {
                 numericUpDownSpan.Value = m_Span;
                 SystemSounds.Beep.Play();
@@ -885,7 +884,7 @@ namespace SARK_Plots
             if (nStartFreq == m_StartFreq)
                 return;
             // The start frequency must stay at least 1000 Hz below the stop frequency.
-            if ((nStartFreq < m_MinFrequency) || (nStartFreq + 1000 > m_StopFreq))
+            if ((nStartFreq < m_MinFrequency) || (nStartFreq + SARK_CDefs.SPAN_MIN > m_StopFreq))
             {
                 numericUpDownStartFreq.Value = m_StartFreq;
                 SystemSounds.Beep.Play();
@@ -917,7 +916,7 @@ namespace SARK_Plots
                 return;
             // The stop frequency must stay within the device's range and at least 1000 Hz above
             // the start.
-            if ((nStopFreq > m_MaxFrequency) || (m_StartFreq + 1000 > nStopFreq))
+            if ((nStopFreq > m_MaxFrequency) || (m_StartFreq + SARK_CDefs.SPAN_MIN > nStopFreq))
             {
                 numericUpDownStopFreq.Value = m_StopFreq;
                 SystemSounds.Beep.Play();
