@@ -79,13 +79,13 @@ namespace SARK_Plots
         // Update cursor index and label from graph position
         private void chartScalar_CursorPositionChanging(object sender, CursorEventArgs e)
         {
-            double iFreq = e.NewPosition;
-            iFreq -= m_StartFreq;
+            double fFreq = e.NewPosition;
+            fFreq -= m_StartFreq;
             // Cursor position is converted from frequency to a point index by offset from the
             // start frequency over the step; e.g. start 1,000,000 Hz, step 10,000 Hz and a cursor
             // at 1,250,000 Hz give index 25. The cast truncates, so a position between points
             // selects the lower one.
-            m_iCursorPos = (int)(iFreq / m_FreqStep);
+            m_iCursorPos = (int)(fFreq / m_FreqStep);
             // Assigning the trackbar value throws if the index falls outside its Minimum..Maximum
             // range.
             trackBarCursor.Value = m_iCursorPos;
@@ -100,16 +100,16 @@ namespace SARK_Plots
 
         private void chartTDR_CursorPositionChanging(object sender, CursorEventArgs e)
         {
-            double freq = e.NewPosition;
+            double distance = e.NewPosition;
             double DistStep;
 
             // One TDR cursor step is the distance span from 0 Hz to 230 MHz divided into 1024
             // slots, the same divisor used for the trackbar maximum on the TDR tab; a distance
             // maps to an index by subtracting the distance at 0 Hz and dividing by this step.
-            DistStep = (m_tdr_chart.Freq2Distance(230000000) - m_tdr_chart.Freq2Distance(0)) / 1024;
-            freq -= m_tdr_chart.Freq2Distance(0);
+            DistStep = (m_tdr_chart.Freq2Distance(SARK_CDefs.FREQ_MAX) - m_tdr_chart.Freq2Distance(0)) / SARK_CDefs.NUM_FFT_POINTS;
+            distance -= m_tdr_chart.Freq2Distance(0);
             // Truncation selects the lower TDR slot when the cursor lies between two slots.
-            m_iCursorTDRPos = (int)(freq / DistStep);
+            m_iCursorTDRPos = (int)(distance / DistStep);
             trackBarCursor.Value = m_iCursorTDRPos;
         }
 
@@ -171,23 +171,22 @@ namespace SARK_Plots
 
                     // A new point count takes effect at once only while running, and the frequency
                     // step is recomputed from the span; e.g. a 10,000,000 Hz span over 100 points
-                    // gives a 100,000 Hz step. The integer cast keeps the division integral when
-                    // the span is integral.
+                    // gives a 100,000 Hz step. Both are int, so the step is truncated.
                     if (m_bIsRunning)
                     {
                         m_NumPointsCurrent = m_NumPointsParm;
-                        m_FreqStep = m_Span / (int)m_NumPointsCurrent;
+                        m_FreqStep = m_Span / m_NumPointsCurrent;
                     }
 
                     // The trackbar range follows the active tab: 1024 slots for TDR, otherwise the
                     // current point count.
                     if (m_SelectedTab == eSelectedTab.TAB_TDR)
                     {
-                        trackBarCursor.Maximum = 1024;
+                        trackBarCursor.Maximum = SARK_CDefs.NUM_FFT_POINTS;
                     }
                     else
                     {
-                        trackBarCursor.Maximum = (int)m_NumPointsCurrent;
+                        trackBarCursor.Maximum = m_NumPointsCurrent;
                     }
 
                     UpdateLabelZ0();
@@ -221,7 +220,7 @@ namespace SARK_Plots
 
                 // NaN marks a slot as having no data; the marker and min/max readouts skip NaN
                 // values.
-                for (int i = 0; i < 1024; i++)
+                for (int i = 0; i < SARK_CDefs.NUM_FFT_POINTS; i++)
                 {
                     m_cxZ_TDR[i] = Double.NaN;
                     m_Step[i] = Double.NaN;
@@ -243,7 +242,7 @@ namespace SARK_Plots
 
                 // The bound is inclusive, so 10001 entries are cleared; the arrays must hold at
                 // least that many.
-                for (int i = 0; i <= 10000; i++)
+                for (int i = 0; i <= SARK_CDefs.MAX_DATA_POINTS; i++)
                 {
                     m_cxZ[i] = Double.NaN;
                     m_cxS21[i] = Double.NaN;
@@ -269,10 +268,10 @@ namespace SARK_Plots
 
             // The cursor index is clamped to the new point count before it is written back to the
             // trackbar, which would reject a value above Maximum.
-            trackBarCursor.Maximum = (int)m_NumPointsCurrent;
+            trackBarCursor.Maximum = m_NumPointsCurrent;
             if (m_iCursorPos > m_NumPointsCurrent)
             {
-                m_iCursorPos = (int)m_NumPointsCurrent;
+                m_iCursorPos = m_NumPointsCurrent;
             }
 
             buttonSnapshot.Parent = tabScalar;
@@ -333,11 +332,11 @@ namespace SARK_Plots
             toolStripMenuItemTDR.Checked = false;
 
             // Same clamp as on the scalar tab; the polar view shares the scalar cursor index.
-            trackBarCursor.Maximum = (int)m_NumPointsCurrent;
+            trackBarCursor.Maximum = m_NumPointsCurrent;
 
             if (m_iCursorPos > m_NumPointsCurrent)
             {
-                m_iCursorPos = (int)m_NumPointsCurrent;
+                m_iCursorPos = m_NumPointsCurrent;
             }
 
             buttonSnapshot.Parent = tabPolarChart;
@@ -377,11 +376,11 @@ namespace SARK_Plots
             toolStripMenuItemTDR.Checked = true;
 
             // The TDR view always has 1024 slots, independent of the sweep point count.
-            trackBarCursor.Maximum = 1024;
+            trackBarCursor.Maximum = SARK_CDefs.NUM_FFT_POINTS;
 
-            if (m_iCursorTDRPos > 1024)
+            if (m_iCursorTDRPos > SARK_CDefs.NUM_FFT_POINTS)
             {
-                m_iCursorTDRPos = 1024;
+                m_iCursorTDRPos = SARK_CDefs.NUM_FFT_POINTS;
             }
 
             buttonSnapshot.Parent = tabTDR;
@@ -613,10 +612,10 @@ namespace SARK_Plots
 
             // The marker frequency is mapped to a point index the same way as the cursor; e.g.
             // start 1,000,000, step 10,000 and marker 1,050,000 give index 5.
-            int iFreq = (int)((iMarkerFreq - m_StartFreq) / m_FreqStep);
+            int index = (iMarkerFreq - m_StartFreq) / m_FreqStep;
 
             double Rho, Angle, AngleRad, Rho_i, Rho_q;
-            Complex measure = GetMeasPoint(iFreq).cxZ;
+            Complex measure = GetMeasPoint(index).cxZ;
             if (double.IsNaN(measure.Real))
             {
                 return;
@@ -630,22 +629,22 @@ namespace SARK_Plots
                 if (m_eLeftAxis != SARK_CCalcs.eMeasParam.PARAM_NONE)
                 {
                     label.Text += m_YAxisScale[(int)m_eLeftAxis].m_sLegend + ": ";
-                    label.Text += SARK_CCalcs.GetParmVal(m_eLeftAxis, GetMeasPoint(iFreq), this.m_cxZ0, iMarkerFreq).ToString("f2");
+                    label.Text += SARK_CCalcs.GetParmVal(m_eLeftAxis, GetMeasPoint(index), this.m_cxZ0, iMarkerFreq).ToString("f2");
                     label.Text += "\n";
                 }
                 if (m_eRightAxis != SARK_CCalcs.eMeasParam.PARAM_NONE)
                 {
                     label.Text += m_YAxisScale[(int)m_eRightAxis].m_sLegend + ": ";
-                    label.Text += SARK_CCalcs.GetParmVal(m_eRightAxis, GetMeasPoint(iFreq), this.m_cxZ0, iMarkerFreq).ToString("f2");
+                    label.Text += SARK_CCalcs.GetParmVal(m_eRightAxis, GetMeasPoint(index), this.m_cxZ0, iMarkerFreq).ToString("f2");
                     label.Text += "\n";
                 }
             }
             else
             {
-                label.Text += "Z: " + SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RS, GetMeasPoint(iFreq), this.m_cxZ0, iMarkerFreq).ToString("f2");
+                label.Text += "Z: " + SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RS, GetMeasPoint(index), this.m_cxZ0, iMarkerFreq).ToString("f2");
                 // The sign is written as separate text so the reactance magnitude is shown after
                 // "+j" or "-j".
-                if (SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_XS, GetMeasPoint(iFreq), this.m_cxZ0, iMarkerFreq) < 0)
+                if (SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_XS, GetMeasPoint(index), this.m_cxZ0, iMarkerFreq) < 0)
                 {
                     label.Text += " -j ";
                 }
@@ -653,12 +652,12 @@ namespace SARK_Plots
                 {
                     label.Text += " +j ";
                 }
-                label.Text += Math.Abs(SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_XS, GetMeasPoint(iFreq), this.m_cxZ0, iMarkerFreq)).ToString("f2") + "\n";
-                Rho = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_MAG, GetMeasPoint(iFreq), m_cxZ0, iMarkerFreq);
-                Angle = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_ANGLE, GetMeasPoint(iFreq), m_cxZ0, iMarkerFreq);
+                label.Text += Math.Abs(SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_XS, GetMeasPoint(index), this.m_cxZ0, iMarkerFreq)).ToString("f2") + "\n";
+                Rho = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_MAG, GetMeasPoint(index), m_cxZ0, iMarkerFreq);
+                Angle = SARK_CCalcs.GetParmVal(SARK_CCalcs.eMeasParam.PARAM_RHO_ANGLE, GetMeasPoint(index), m_cxZ0, iMarkerFreq);
                 // The reflection angle is in degrees and is converted to radians, then to real and
                 // imaginary parts; e.g. magnitude 0.5 at 90 degrees gives 0.00 +j 0.50.
-                AngleRad = Angle * 0.017453292519943295;
+                AngleRad = Angle * (Math.PI / 180);
                 Rho_i = Rho * Math.Cos(AngleRad);
                 Rho_q = Rho * Math.Sin(AngleRad);
                 label.Text += "Rho: " + Rho_i.ToString("f2");
@@ -833,13 +832,13 @@ namespace SARK_Plots
             }
 
             // Get Index in datas
-            double DistStep = (m_tdr_chart.Freq2Distance(230000000) - m_tdr_chart.Freq2Distance(0)) / 1024;
+            double DistStep = (m_tdr_chart.Freq2Distance(SARK_CDefs.FREQ_MAX) - m_tdr_chart.Freq2Distance(0)) / SARK_CDefs.NUM_FFT_POINTS;
             if (m_bUnitsFeet == true)
             {
                 // Marker distances are stored in meters and converted to feet for display only; 10
                 // m shows as 32.8 feet. The step is in feet here, so it is scaled to meters.
-                label.Text += (markerDistance * 3.2808399).ToString("f1") + " feet\n";
-                DistStep *= 0.304799999536704;
+                label.Text += (markerDistance * SARK_CDefs.METER2FEET).ToString("f1") + " feet\n";
+                DistStep *= SARK_CDefs.FEET2METER;
             }
             else
             {
@@ -891,7 +890,6 @@ namespace SARK_Plots
         #region MouseEvent
         private void ScalarChart_MouseDown(object sender, MouseEventArgs e)
         {
-            int iFreq;
             // Only the right button places markers, which leaves the left button for the chart
             // cursor.
             if (e.Button != MouseButtons.Right)
@@ -899,18 +897,17 @@ namespace SARK_Plots
                 return;
             }
 
-           HitTestResult iPos = chartScalar.HitTest(e.X, e.Y);
-           if (iPos.ChartElementType == ChartElementType.DataPoint )
+           HitTestResult result = chartScalar.HitTest(e.X, e.Y);
+           if (result.ChartElementType == ChartElementType.DataPoint )
            {
                // Assign the point to the first free marker
-               for (int i = 0; i < 4; i++)
+               for (int i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
                {
                    if (m_iMarkers[i] == 0)
                    {
                        // The point index converts back to frequency; e.g. index 25 with step
                        // 10,000 and start 1,000,000 gives 1,250,000 Hz.
-                       iFreq = iPos.PointIndex * m_FreqStep + m_StartFreq;
-                       m_iMarkers[i] = iFreq;
+                       m_iMarkers[i] = result.PointIndex * m_FreqStep + m_StartFreq;
                        // Both charts are refreshed because markers are shared by the scalar and
                        // polar views.
                        m_scalar_chart.Refresh();
