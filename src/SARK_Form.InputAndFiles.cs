@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -11,8 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Printing;
-
-#endregion
 
 namespace SARK_Plots
 {
@@ -27,7 +23,7 @@ namespace SARK_Plots
 
       if (result.ChartElementType == ChartElementType.DataPoint)
       {
-        for (var i = 0; i < 4; i++)
+        for (var i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
           if (m_iMarkers[i] == 0)
           {
             // A marker stores a frequency in Hz, not a point index; 0 means the slot is free. The
@@ -50,15 +46,15 @@ namespace SARK_Plots
 
       if (result.ChartElementType == ChartElementType.DataPoint)
       {
-        for (var i = 0; i < 4; i++)
+        for (var i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
           if (m_fMarkersTDR[i] == 0)
           {
             // step distance per point
-            var fStepSize = (m_tdr_chart.Freq2Distance(230000000) - m_tdr_chart.Freq2Distance(0))/1024d;
+            var fStepSize = (m_tdr_chart.Freq2Distance(SARK_CDefs.FREQ_MAX) - m_tdr_chart.Freq2Distance(0))/SARK_CDefs.NUM_FFT_POINTS;
             // In feet the step is scaled back to meters, in which markers are stored. The offset
             // Freq2Distance(0) is zero in either unit.
             if (m_bUnitsFeet)
-              fStepSize *= 0.304799999536704;
+              fStepSize *= SARK_CDefs.FEET2METER;
             // A TDR marker stores a distance; 0 means the slot is free, so a marker placed exactly
             // at distance 0 counts as empty.
             m_fMarkersTDR[i] = result.PointIndex*fStepSize + m_tdr_chart.Freq2Distance(0);
@@ -237,7 +233,7 @@ namespace SARK_Plots
     private void toolStripMenuItemClearMarker_Click(object sender, EventArgs e)
     {
       // Clears both the scalar/polar markers and the TDR markers, and redraws every chart.
-      for (var i = 0; i < 4; i++)
+      for (var i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
       {
         m_iMarkers[i] = 0;
         m_fMarkersTDR[i] = 0;
@@ -293,17 +289,15 @@ namespace SARK_Plots
         // AddSubstractTL takes the frequency in MHz. The cast to double before adding avoids int
         // overflow near the 230 MHz limit.
         var fFreq = (m_StartFreq + (double) (index*m_FreqStep))/1e6;
-        var cxZ = SARK_CTL_Calcs.AddSubstractTL(m_cxZ[index], fFreq, m_TL_data.lenFt,
+        return SARK_CTL_Calcs.AddSubstractTL(m_cxZ[index], fFreq, m_TL_data.lenFt,
           m_TL_data.zo, m_TL_data.vf, m_TL_data.k1, m_TL_data.k2, m_TL_data.k0);
-        return cxZ;
       }
       if (m_TL_data.tlop == TL_Parms_Data.TL_OP.TL_SUBSTRACT)
       {
         var fFreq = (m_StartFreq + (double) (index*m_FreqStep))/1e6;
         // Removing the line uses the same routine with a negative length.
-        var cxZ = SARK_CTL_Calcs.AddSubstractTL(m_cxZ[index], fFreq, -m_TL_data.lenFt,
+        return SARK_CTL_Calcs.AddSubstractTL(m_cxZ[index], fFreq, -m_TL_data.lenFt,
           m_TL_data.zo, m_TL_data.vf, m_TL_data.k1, m_TL_data.k2, m_TL_data.k0);
-        return cxZ;
       }
 
       // no TL calc selected, raw data
@@ -317,12 +311,12 @@ namespace SARK_Plots
     /// </summary>
     public SARK_CCalcs.MeasData GetMeasPoint(int index)
     {
-      var cx1Tmp = GetRawTL_Z(index);
+      var cxZ_TL = GetRawTL_Z(index);
       SARK_CCalcs.MeasData meas = default(SARK_CCalcs.MeasData);
 
       // optional matching calcs
       var fFreq = (double) m_StartFreq + index*m_FreqStep;
-      meas.cxZ = SARK_CMatch_Apply.Apply(cx1Tmp, fFreq, m_Match_Data);
+      meas.cxZ = SARK_CMatch_Apply.Apply(cxZ_TL, fFreq, m_Match_Data);
       meas.cxS21 = m_cxS21[index];
 
       // if S21 data available, calc group delay at point
@@ -574,12 +568,11 @@ namespace SARK_Plots
         }
 
         int i;
-        int I_presets_limit = iNumLines;
-        var sFrqPresetTmp = new SARK_CDefs.FreqPreset[I_presets_limit];
+        var sFrqPresetTmp = new SARK_CDefs.FreqPreset[iNumLines];
 
         using (var sr = new StreamReader(fileName))
         {
-          for (i = 0; i < I_presets_limit; i++)
+          for (i = 0; i < iNumLines; i++)
           {
             string sLine = sr.ReadLine();
             if (sLine == null)
@@ -669,8 +662,7 @@ namespace SARK_Plots
         yPos = yPos + printFont.Height + 2;
         if (m_bCursorEnabled)
         {
-          string sTmp = this.labelCursor.Text;
-          ev.Graphics.DrawString(sTmp, printFont, Brushes.Black, 10, yPos);
+          ev.Graphics.DrawString(this.labelCursor.Text, printFont, Brushes.Black, 10, yPos);
         }
       }
       if (m_SelectedTab == eSelectedTab.TAB_POLAR)
@@ -682,8 +674,7 @@ namespace SARK_Plots
         yPos = yPos + printFont.Height + 2;
         if (m_bCursorEnabled)
         {
-          string sTmp = this.labelCursor.Text;
-          ev.Graphics.DrawString(sTmp, printFont, Brushes.Black, 10, yPos);
+          ev.Graphics.DrawString(this.labelCursor.Text, printFont, Brushes.Black, 10, yPos);
         }
       }
       if (m_SelectedTab == eSelectedTab.TAB_TDR)
@@ -695,8 +686,7 @@ namespace SARK_Plots
         yPos = yPos + printFont.Height + 2;
         if (m_bCursorTDREnabled)
         {
-          string sTmp = this.labelCursor.Text;
-          ev.Graphics.DrawString(sTmp, printFont, Brushes.Black, 10, yPos);
+          ev.Graphics.DrawString(this.labelCursor.Text, printFont, Brushes.Black, 10, yPos);
         }
       }
 
@@ -707,7 +697,7 @@ namespace SARK_Plots
 
       // Marker labels are drawn in two columns: markers 1 and 3 on the left at x 400, markers 2
       // and 4 on the right at x 600, three text lines apart.
-      for (int i = 0; i < 4; i++)
+      for (int i = 0; i < SARK_CDefs.NUM_MARKER_POINTS; i++)
       {
         string sTmp;
         switch (i)
@@ -795,7 +785,7 @@ namespace SARK_Plots
             // CSV files
             if (m_SelectedTab == eSelectedTab.TAB_TDR)
               // TDR data have no S21
-              SaveFileCSV(dlg.FileName, m_cxZ_TDR, new Complex[] { double.NaN }, 512, 0, 230000000);
+              SaveFileCSV(dlg.FileName, m_cxZ_TDR, new Complex[] { double.NaN }, 512, 0, SARK_CDefs.FREQ_MAX);
             else
               SaveFileCSV(dlg.FileName, m_cxZ, m_cxS21, m_NumPointsCurrent, m_StartFreq, m_StopFreq);
           }
@@ -863,14 +853,14 @@ namespace SARK_Plots
             if (bDataOk)
             {
               // The buffers hold up to 10001 points, numbered 0 to 10000.
-              var cxTmpZ = new Complex[10001];
-              var cxTmp21 = new Complex[10001];
+              var cxTmpZ = new Complex[SARK_CDefs.MAX_DATA_POINTS + 1];
+              var cxTmp21 = new Complex[SARK_CDefs.MAX_DATA_POINTS + 1];
 
               int iStartFREQ = 0;
               int iStopFREQ = 0;
 
               int i;
-              for (i = 0; i <= 10000; i++)
+              for (i = 0; i <= SARK_CDefs.MAX_DATA_POINTS; i++)
               {
                 line = sr.ReadLine();
                 if (line == null)
@@ -890,8 +880,8 @@ namespace SARK_Plots
                   S21im = Convert.ToDouble(parts[4], CultureInfo.InvariantCulture);
                 }
                 // Any frequency outside 10 kHz to 230 MHz rejects the whole file.
-                if (iFREQ < 10000
-                    || iFREQ > 230000000
+                if (iFREQ < SARK_CDefs.FREQ_MIN
+                    || iFREQ > SARK_CDefs.FREQ_MAX
                   )
                 {
                   bDataOk = false;

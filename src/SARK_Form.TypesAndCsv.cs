@@ -70,7 +70,7 @@ namespace SARK_Plots
                         {
                             // Sized for 1025 points to match the Array.Copy below, though only the
                             // first 513 slots are filled from the file.
-                            Complex[] cxZVal = new Complex[1025];
+                            Complex[] cxZVal = new Complex[SARK_CDefs.NUM_FFT_POINTS + 1];
 
                             // Exactly 513 rows are used, one per non-negative FFT bin from 0 to
                             // N/2 for N = 1024. Any rows after these are ignored.
@@ -90,7 +90,7 @@ namespace SARK_Plots
                                 double re = Convert.ToDouble(splitline[1], CultureInfo.InvariantCulture);
                                 double im = Convert.ToDouble(splitline[2], CultureInfo.InvariantCulture);
 
-                                if (freq > 230000000)
+                                if (freq > SARK_CDefs.FREQ_MAX)
                                 {
                                     isGood = false;
                                     break;
@@ -112,7 +112,7 @@ namespace SARK_Plots
                                 m_bIsRunning = false;
                                 Thread.Sleep(50);
                                 m_sOpenFilenameCSV_TDR = sFilename;
-                                Array.Copy(cxZVal, m_cxZ_TDR, 1025);
+                                Array.Copy(cxZVal, m_cxZ_TDR, SARK_CDefs.NUM_FFT_POINTS + 1);
 
                            
                                 //compute IFFT
@@ -144,7 +144,7 @@ namespace SARK_Plots
                                     Im[SARK_CDefs.NUM_FFT_POINTS - i] = -Im[i];
                                 }
                                 FFT2 fft = new FFT2();
-                                fft.init((uint)SARK_CDefs.LOGN_FFT_POINTS);
+                                fft.init(SARK_CDefs.LOGN_FFT_POINTS);
                                 // The third argument selects the inverse transform, done in place
                                 // on Re and Im, so Re then holds the impulse response.
                                 fft.run(Re, Im, true);
