@@ -59,7 +59,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Arrange(ClientRectangle);
             Series bestSeries = null;
             int bestIndex = -1;
-            float bestDistance = HitRadius * HitRadius;
+            float bestDistanceSquared = HitRadius * HitRadius;
             foreach (ChartArea area in ChartAreas)
                 foreach (Series series in SeriesOf(area))
                     for (int i = 0; i < series.Points.Count; i++)
@@ -67,10 +67,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         PointF p;
                         if (!MapPoint(area, series, series.Points[i], out p) || !RectangleF.Inflate(area.Plot, 1, 1).Contains(p))
                             continue;
-                        float distance = (p.X - x) * (p.X - x) + (p.Y - y) * (p.Y - y);
-                        if (distance <= bestDistance)
+                        float distanceSquared = (p.X - x) * (p.X - x) + (p.Y - y) * (p.Y - y);
+                        if (distanceSquared <= bestDistanceSquared)
                         {
-                            bestDistance = distance;
+                            bestDistanceSquared = distanceSquared;
                             bestSeries = series;
                             bestIndex = i;
                         }

@@ -65,7 +65,7 @@ namespace SARK_Plots.Tests
         /// </summary>
         private static Complex ThroughLine(Complex zl, double freq, double lenFt, double zo, double vf)
         {
-            double t = Math.Tan(2 * Math.PI * freq / 1e6 / (983.571056430446 * vf) * lenFt);
+            double t = Math.Tan(2 * Math.PI * freq / 1e6 / (SARK_CTL_Calcs.SL * vf) * lenFt);
             return zo * (zl + Complex.ImaginaryOne * zo * t) / (zo + Complex.ImaginaryOne * zl * t);
         }
 

@@ -132,7 +132,7 @@ namespace SARK_Plots.Tests
                 double meters = axis.Maximum;
                 Assert.Equal(0.2998 * 0.87 * 0.5 * 1024 * 2.1739130434782608, meters, 6);
                 Ui.Menu(form, "feetToolStripMenuItem").PerformClick();
-                Assert.Equal(meters * 3.2808399, axis.Maximum, 6);
+                Assert.Equal(meters * SARK_CDefs.METER2FEET, axis.Maximum, 6);
                 Ui.Menu(form, "metersToolStripMenuItem").PerformClick();
                 Assert.Equal(meters, axis.Maximum, 6);
 
